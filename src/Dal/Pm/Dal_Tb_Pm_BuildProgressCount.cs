@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.SqlClient;
+
+using ELBELIA.DBUtility;
+using ELBELIA.Model;
+
+namespace ELBELIA.DAL.Pm
+{
+	 	//Tb_Pm_BuildProgressCount
+		
+    /// <summary>
+	/// 数据访问类:Tb_Pm_BuildProgressCount
+	/// </summary>
+    public class Dal_Tb_Pm_BuildProgressCount 
+	{
+     
+        public Dal_Tb_Pm_BuildProgressCount()
+		{
+		}
+		
+        #region 获得列表DataSet
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+            StringBuilder strSql=new StringBuilder();
+            strSql.Append("select Id,PersonId,NowCount,TotalCount ");
+            strSql.Append(" FROM Tb_Pm_BuildProgressCount ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+            return (new DbHelperSQLP(ELBELIA.DBUtility.PubConstant.PrivateConnectionString)).Query(strSql.ToString());
+        }
+		 		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+            StringBuilder strSql=new StringBuilder();
+            strSql.Append("select ");
+            if(Top>0)
+            {
+                strSql.Append(" top "+Top.ToString());
+            }
+            strSql.Append(" Id,PersonId,NowCount,TotalCount ");
+            strSql.Append(" FROM Tb_Pm_BuildProgressCount ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			strSql.Append(" order by " + filedOrder);
+            return (new DbHelperSQLP(ELBELIA.DBUtility.PubConstant.PrivateConnectionString)).Query(strSql.ToString());
+        }
+        #endregion
+  	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.SqlClient;
+using ELBELIA.DBUtility;
+namespace ELBELIA.DAL.Role
+{
+	/// <summary>
+	/// 数据访问类:Tb_Sys_DepartmentRolePlan
+	/// </summary>
+	public class Dal_Tb_Sys_DepartmentRolePlan
+	{
+		public Dal_Tb_Sys_DepartmentRolePlan()
+		{
+		}
+		#region  BasicMethod
+
+		/// <summary>
+		/// 根据条件得到数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select Id,RoleCode,DepCode ");
+			strSql.Append(" FROM Tb_Sys_DepartmentRolePlan ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+            DbHelperSQLP dbnew = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return dbnew.Query(strSql.ToString()); 
+		}
+		/// <summary>
+		/// 分页获取数据列表
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select ");
+			if(Top>0)
+			{
+				strSql.Append(" top "+Top.ToString());
+			}
+			strSql.Append(" Id,RoleCode,DepCode ");
+			strSql.Append(" FROM Tb_Sys_DepartmentRolePlan ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			strSql.Append(" order by " + filedOrder);
+            DbHelperSQLP dbnew = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return dbnew.Query(strSql.ToString()); 
+		}
+
+		#endregion  BasicMethod
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.SqlClient;
+using ELBELIA.DBUtility;
+namespace ELBELIA.DAL.Plan
+{
+	/// <summary>
+	/// 数据访问类:Tb_Plan_Dictionary
+	/// </summary>
+	public class Dal_Tb_Plan_Dictionary
+	{
+		public Dal_Tb_Plan_Dictionary()
+		{
+            DbHelperSQL.ConnectionString = PubConstant.PrivateConnectionString;
+		}
+		
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+            strSql.Append("select Id,DType,Name,Code,Sort,IsDelete ");
+			strSql.Append(" FROM Tb_Plan_Dictionary ");
+            if (strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+            DbHelperSQLP DbHelperSQLPr = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return DbHelperSQLPr.Query(strSql.ToString());
+		}
+
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select ");
+			if(Top>0)
+			{
+				strSql.Append(" top "+Top.ToString());
+			}
+            strSql.Append(" Id,DType,Name,Code,Sort,IsDelete ");
+			strSql.Append(" FROM Tb_Plan_Dictionary ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			strSql.Append(" order by " + filedOrder);
+            DbHelperSQLP DbHelperSQLPr = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return DbHelperSQLPr.Query(strSql.ToString());
+		}
+
+	}
+}
