@@ -24,7 +24,7 @@ namespace ELBELIA.DAL.Eq
             SqlParameter[] parameters = {
 					new SqlParameter("@DetailId", SqlDbType.VarChar,50)			};
             parameters[0].Value = DetailId;
-            result = DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_Exists", parameters, ref rowsAffected);
+            result = DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_Exists", parameters, out rowsAffected);
             if (result == 1)
             {
                 return true;
@@ -84,7 +84,7 @@ namespace ELBELIA.DAL.Eq
 			parameters[18].Value = model.DelUserId;
 			parameters[19].Value = model.DelTime;
 
-            DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_ADD", parameters, ref result);
+            DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_ADD", parameters, out result);
 		}
 		/// <summary>
 		/// 更新一条数据
@@ -134,7 +134,7 @@ namespace ELBELIA.DAL.Eq
 			parameters[18].Value = model.DelUserId;
 			parameters[19].Value = model.DelTime;
 
-            DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_Update", parameters, ref result);
+            DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_Update", parameters, out result);
 		}
 
 		/// <summary>
@@ -146,7 +146,7 @@ namespace ELBELIA.DAL.Eq
             SqlParameter[] parameters = {
 					new SqlParameter("@DetailId", SqlDbType.VarChar,50)			};
             parameters[0].Value = DetailId;
-            DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_Delete", parameters, ref result);
+            DbHelperSQL.RunProcedure("Proc_Tb_Eq_PlanDetail_Inspection_Space_Delete", parameters, out result);
 		}
 
 
