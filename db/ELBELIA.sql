@@ -80,3 +80,780 @@ BEGIN
     SELECT BlacklistId, BlacklistTime, Cause, AddName, IsRemove, RemoveCause, PersonId FROM Tb_Pm_Blacklist WHERE BlacklistId = @BlacklistId;
 END
 GO
+
+-- ==== Cost, Budget, License ====
+
+CREATE TABLE Tb_CM_BorrowManager (
+    ID varchar(36) NOT NULL PRIMARY KEY,
+    BorrowNum varchar(18) NULL,
+    CommId nvarchar(20) NULL,
+    DepCode nvarchar(36) NULL,
+    BorrowMan varchar(36) NULL,
+    BorrowType varchar(36) NULL,
+    BorrowTheme nvarchar(300) NULL,
+    BorrowPurpose nvarchar(300) NULL,
+    BorrowMoney decimal(18,2) NULL,
+    BorrowMoneyBig nvarchar(100) NULL,
+    Remark nvarchar(300) NULL,
+    State nvarchar(10) NULL,
+    TransactionMan varchar(36) NULL,
+    TransactionTime datetime NULL,
+    SponsorMan varchar(36) NULL,
+    SponsorTime datetime NULL,
+    TransactionIs nvarchar(10) NULL,
+    PayType nvarchar(20) NULL,
+    RefundIs nvarchar(10) NULL,
+    RefundTime datetime NULL,
+    BankName nvarchar(40) NULL,
+    Account nvarchar(30) NULL,
+    AccountNum nvarchar(40) NULL,
+    IsDelete int NULL,
+    Accessory nvarchar(1000) NULL,
+    RefundType nvarchar(20) NULL,
+    AccessoryHtml nvarchar(2000) NULL,
+    FilesHtml nvarchar(2000) NULL,
+    Payee nvarchar(50) NULL,
+    ExpectedRepaymentTime datetime NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CM_BorrowManager_Exists
+    @ID varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CM_BorrowManager WHERE ID = @ID;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_BorrowManager_ADD
+    @ID varchar(36), @BorrowNum varchar(18), @CommId nvarchar(20), @DepCode nvarchar(36), @BorrowMan varchar(36),
+    @BorrowType varchar(36), @BorrowTheme nvarchar(300), @BorrowPurpose nvarchar(300), @BorrowMoney decimal(18,2),
+    @BorrowMoneyBig nvarchar(100), @Remark nvarchar(300), @State nvarchar(10), @TransactionMan varchar(36),
+    @TransactionTime datetime, @SponsorMan varchar(36), @SponsorTime datetime, @TransactionIs nvarchar(10),
+    @PayType nvarchar(20), @RefundIs nvarchar(10), @RefundTime datetime, @BankName nvarchar(40),
+    @Account nvarchar(30), @AccountNum nvarchar(40), @IsDelete int, @Accessory nvarchar(1000),
+    @RefundType nvarchar(20), @AccessoryHtml nvarchar(2000), @FilesHtml nvarchar(2000), @Payee nvarchar(50),
+    @ExpectedRepaymentTime datetime
+AS
+BEGIN
+    INSERT INTO Tb_CM_BorrowManager (ID, BorrowNum, CommId, DepCode, BorrowMan, BorrowType, BorrowTheme,
+        BorrowPurpose, BorrowMoney, BorrowMoneyBig, Remark, State, TransactionMan, TransactionTime, SponsorMan,
+        SponsorTime, TransactionIs, PayType, RefundIs, RefundTime, BankName, Account, AccountNum, IsDelete, Accessory,
+        RefundType, AccessoryHtml, FilesHtml, Payee, ExpectedRepaymentTime)
+    VALUES (@ID, @BorrowNum, @CommId, @DepCode, @BorrowMan, @BorrowType, @BorrowTheme, @BorrowPurpose, @BorrowMoney,
+        @BorrowMoneyBig, @Remark, @State, @TransactionMan, @TransactionTime, @SponsorMan, @SponsorTime,
+        @TransactionIs, @PayType, @RefundIs, @RefundTime, @BankName, @Account, @AccountNum, @IsDelete, @Accessory,
+        @RefundType, @AccessoryHtml, @FilesHtml, @Payee, @ExpectedRepaymentTime);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_BorrowManager_Update
+    @ID varchar(36), @BorrowNum varchar(18), @CommId nvarchar(20), @DepCode nvarchar(36), @BorrowMan varchar(36),
+    @BorrowType varchar(36), @BorrowTheme nvarchar(300), @BorrowPurpose nvarchar(300), @BorrowMoney decimal(18,2),
+    @BorrowMoneyBig nvarchar(100), @Remark nvarchar(300), @State nvarchar(10), @TransactionMan varchar(36),
+    @TransactionTime datetime, @SponsorMan varchar(36), @SponsorTime datetime, @TransactionIs nvarchar(10),
+    @PayType nvarchar(20), @RefundIs nvarchar(10), @RefundTime datetime, @BankName nvarchar(40),
+    @Account nvarchar(30), @AccountNum nvarchar(40), @IsDelete int, @Accessory nvarchar(1000),
+    @RefundType nvarchar(20), @AccessoryHtml nvarchar(2000), @FilesHtml nvarchar(2000), @Payee nvarchar(50),
+    @ExpectedRepaymentTime datetime
+AS
+BEGIN
+    UPDATE Tb_CM_BorrowManager SET BorrowNum = @BorrowNum, CommId = @CommId, DepCode = @DepCode,
+        BorrowMan = @BorrowMan, BorrowType = @BorrowType, BorrowTheme = @BorrowTheme, BorrowPurpose = @BorrowPurpose,
+        BorrowMoney = @BorrowMoney, BorrowMoneyBig = @BorrowMoneyBig, Remark = @Remark, State = @State,
+        TransactionMan = @TransactionMan, TransactionTime = @TransactionTime, SponsorMan = @SponsorMan,
+        SponsorTime = @SponsorTime, TransactionIs = @TransactionIs, PayType = @PayType, RefundIs = @RefundIs,
+        RefundTime = @RefundTime, BankName = @BankName, Account = @Account, AccountNum = @AccountNum,
+        IsDelete = @IsDelete, Accessory = @Accessory, RefundType = @RefundType, AccessoryHtml = @AccessoryHtml,
+        FilesHtml = @FilesHtml, Payee = @Payee, ExpectedRepaymentTime = @ExpectedRepaymentTime
+    WHERE ID = @ID;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_BorrowManager_Delete
+    @ID varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CM_BorrowManager WHERE ID = @ID;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_BorrowManager_GetModel
+    @ID varchar(50)
+AS
+BEGIN
+    SELECT ID, BorrowNum, CommId, DepCode, BorrowMan, BorrowType, BorrowTheme, BorrowPurpose, BorrowMoney,
+        BorrowMoneyBig, Remark, State, TransactionMan, TransactionTime, SponsorMan, SponsorTime, TransactionIs,
+        PayType, RefundIs, RefundTime, BankName, Account, AccountNum, IsDelete, Accessory, RefundType, AccessoryHtml,
+        FilesHtml, Payee, ExpectedRepaymentTime
+    FROM Tb_CM_BorrowManager WHERE ID = @ID;
+END
+GO
+CREATE TABLE Tb_CM_CostWorkFlow (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    TypeCode varchar(36) NULL,
+    WorkFlowId varchar(36) NULL,
+    SupplierType varchar(36) NULL,
+    ContractId nvarchar(4000) NULL,
+    ContractMoneyStart decimal(18,2) NULL,
+    ContractMoneyEnd decimal(18,2) NULL,
+    PlanMoneyStart decimal(18,2) NULL,
+    PlanMoneyEnd decimal(18,2) NULL,
+    PaymentType varchar(36) NULL,
+    PaymentMoneyStart decimal(18,2) NULL,
+    PaymentMoneyEnd decimal(18,2) NULL,
+    LoanType varchar(36) NULL,
+    LoanMoneyStart decimal(18,2) NULL,
+    LoanMoneyEnd decimal(18,2) NULL,
+    Remark nvarchar(800) NULL,
+    IsDelete int NULL,
+    CostCompany nvarchar(2000) NULL,
+    CostCategory varchar(36) NULL,
+    PayDepCode varchar(50) NULL,
+    VoucherNo nvarchar(400) NULL,
+    HaveChargePlan int NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CM_CostWorkFlow_Exists
+    @Id varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CM_CostWorkFlow WHERE Id = @Id;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_CostWorkFlow_ADD
+    @Id varchar(36), @TypeCode varchar(36), @WorkFlowId varchar(36), @SupplierType varchar(36),
+    @ContractId nvarchar(4000), @ContractMoneyStart decimal(18,2), @ContractMoneyEnd decimal(18,2),
+    @PlanMoneyStart decimal(18,2), @PlanMoneyEnd decimal(18,2), @PaymentType varchar(36),
+    @PaymentMoneyStart decimal(18,2), @PaymentMoneyEnd decimal(18,2), @LoanType varchar(36),
+    @LoanMoneyStart decimal(18,2), @LoanMoneyEnd decimal(18,2), @Remark nvarchar(800), @IsDelete int,
+    @CostCompany nvarchar(2000), @CostCategory varchar(36), @PayDepCode varchar(50), @VoucherNo nvarchar(400),
+    @HaveChargePlan int
+AS
+BEGIN
+    INSERT INTO Tb_CM_CostWorkFlow (Id, TypeCode, WorkFlowId, SupplierType, ContractId, ContractMoneyStart,
+        ContractMoneyEnd, PlanMoneyStart, PlanMoneyEnd, PaymentType, PaymentMoneyStart, PaymentMoneyEnd, LoanType,
+        LoanMoneyStart, LoanMoneyEnd, Remark, IsDelete, CostCompany, CostCategory, PayDepCode, VoucherNo,
+        HaveChargePlan)
+    VALUES (@Id, @TypeCode, @WorkFlowId, @SupplierType, @ContractId, @ContractMoneyStart, @ContractMoneyEnd,
+        @PlanMoneyStart, @PlanMoneyEnd, @PaymentType, @PaymentMoneyStart, @PaymentMoneyEnd, @LoanType,
+        @LoanMoneyStart, @LoanMoneyEnd, @Remark, @IsDelete, @CostCompany, @CostCategory, @PayDepCode, @VoucherNo,
+        @HaveChargePlan);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_CostWorkFlow_Update
+    @Id varchar(36), @TypeCode varchar(36), @WorkFlowId varchar(36), @SupplierType varchar(36),
+    @ContractId nvarchar(4000), @ContractMoneyStart decimal(18,2), @ContractMoneyEnd decimal(18,2),
+    @PlanMoneyStart decimal(18,2), @PlanMoneyEnd decimal(18,2), @PaymentType varchar(36),
+    @PaymentMoneyStart decimal(18,2), @PaymentMoneyEnd decimal(18,2), @LoanType varchar(36),
+    @LoanMoneyStart decimal(18,2), @LoanMoneyEnd decimal(18,2), @Remark nvarchar(800), @IsDelete int,
+    @CostCompany nvarchar(2000), @CostCategory varchar(36), @PayDepCode varchar(50), @VoucherNo nvarchar(400),
+    @HaveChargePlan int
+AS
+BEGIN
+    UPDATE Tb_CM_CostWorkFlow SET TypeCode = @TypeCode, WorkFlowId = @WorkFlowId, SupplierType = @SupplierType,
+        ContractId = @ContractId, ContractMoneyStart = @ContractMoneyStart, ContractMoneyEnd = @ContractMoneyEnd,
+        PlanMoneyStart = @PlanMoneyStart, PlanMoneyEnd = @PlanMoneyEnd, PaymentType = @PaymentType,
+        PaymentMoneyStart = @PaymentMoneyStart, PaymentMoneyEnd = @PaymentMoneyEnd, LoanType = @LoanType,
+        LoanMoneyStart = @LoanMoneyStart, LoanMoneyEnd = @LoanMoneyEnd, Remark = @Remark, IsDelete = @IsDelete,
+        CostCompany = @CostCompany, CostCategory = @CostCategory, PayDepCode = @PayDepCode, VoucherNo = @VoucherNo,
+        HaveChargePlan = @HaveChargePlan
+    WHERE Id = @Id;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_CostWorkFlow_Delete
+    @Id varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CM_CostWorkFlow WHERE Id = @Id;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_CostWorkFlow_GetModel
+    @Id varchar(50)
+AS
+BEGIN
+    SELECT Id, TypeCode, WorkFlowId, SupplierType, ContractId, ContractMoneyStart, ContractMoneyEnd, PlanMoneyStart,
+        PlanMoneyEnd, PaymentType, PaymentMoneyStart, PaymentMoneyEnd, LoanType, LoanMoneyStart, LoanMoneyEnd, Remark,
+        IsDelete, CostCompany, CostCategory, PayDepCode, VoucherNo, HaveChargePlan
+    FROM Tb_CM_CostWorkFlow WHERE Id = @Id;
+END
+GO
+CREATE TABLE Tb_CM_FundManagement (
+    FundId varchar(36) NOT NULL PRIMARY KEY,
+    BorrowId varchar(36) NULL,
+    PayId varchar(36) NULL,
+    DocumentType varchar(50) NULL,
+    DocumentNumber varchar(20) NULL,
+    ApprovalTime datetime NULL,
+    TotalMoney decimal(18,2) NULL,
+    AlreadyMoney decimal(18,2) NULL,
+    SurplusMoney decimal(18,2) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CM_FundManagement_Exists
+    @FundId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CM_FundManagement WHERE FundId = @FundId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_FundManagement_ADD
+    @FundId varchar(36), @BorrowId varchar(36), @PayId varchar(36), @DocumentType varchar(50),
+    @DocumentNumber varchar(20), @ApprovalTime datetime, @TotalMoney decimal(18,2), @AlreadyMoney decimal(18,2),
+    @SurplusMoney decimal(18,2)
+AS
+BEGIN
+    INSERT INTO Tb_CM_FundManagement (FundId, BorrowId, PayId, DocumentType, DocumentNumber, ApprovalTime, TotalMoney,
+        AlreadyMoney, SurplusMoney)
+    VALUES (@FundId, @BorrowId, @PayId, @DocumentType, @DocumentNumber, @ApprovalTime, @TotalMoney, @AlreadyMoney,
+        @SurplusMoney);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_FundManagement_Update
+    @FundId varchar(36), @BorrowId varchar(36), @PayId varchar(36), @DocumentType varchar(50),
+    @DocumentNumber varchar(20), @ApprovalTime datetime, @TotalMoney decimal(18,2), @AlreadyMoney decimal(18,2),
+    @SurplusMoney decimal(18,2)
+AS
+BEGIN
+    UPDATE Tb_CM_FundManagement SET BorrowId = @BorrowId, PayId = @PayId, DocumentType = @DocumentType,
+        DocumentNumber = @DocumentNumber, ApprovalTime = @ApprovalTime, TotalMoney = @TotalMoney,
+        AlreadyMoney = @AlreadyMoney, SurplusMoney = @SurplusMoney
+    WHERE FundId = @FundId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_FundManagement_Delete
+    @FundId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CM_FundManagement WHERE FundId = @FundId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_FundManagement_GetModel
+    @FundId varchar(50)
+AS
+BEGIN
+    SELECT FundId, BorrowId, PayId, DocumentType, DocumentNumber, ApprovalTime, TotalMoney, AlreadyMoney, SurplusMoney
+    FROM Tb_CM_FundManagement WHERE FundId = @FundId;
+END
+GO
+CREATE TABLE Tb_CM_PayDetail (
+    PDId varchar(36) NOT NULL PRIMARY KEY,
+    PayId varchar(36) NULL,
+    ActualPayment decimal(18,2) NULL,
+    PcId varchar(36) NULL,
+    PlanId varchar(36) NULL,
+    CommId varchar(6) NULL,
+    DepCode nvarchar(50) NULL,
+    CId varchar(36) NULL,
+    ContractName nvarchar(100) NULL,
+    ContractNo nvarchar(50) NULL,
+    ContractMoney decimal(18,2) NULL,
+    ContractPayedMoney decimal(18,2) NULL,
+    PayType nchar(10) NULL,
+    Schedule nvarchar(500) NULL,
+    ChId varchar(36) NULL,
+    CostId varchar(36) NULL,
+    CsId varchar(36) NULL,
+    PayMonth datetime NULL,
+    PayMoney decimal(18,2) NULL,
+    PayedMoney decimal(18,2) NULL,
+    DeclareMoney decimal(18,2) NULL,
+    AgreeMoney decimal(18,2) NULL,
+    IsDelete int NULL,
+    BudgetCsId varchar(36) NULL,
+    PlanDetailId varchar(50) NULL,
+    Rate decimal(18,2) NULL,
+    Payee nvarchar(200) NULL,
+    BankName nvarchar(200) NULL,
+    BankAccount nvarchar(200) NULL,
+    VoucherNo nvarchar(200) NULL,
+    DeliveryOrderNo nvarchar(200) NULL,
+    PutStorageOrderNo nvarchar(200) NULL,
+    CostTreatment nvarchar(30) NULL,
+    PrepaidMoney decimal(18,2) NULL,
+    HasSpreadMoney decimal(18,2) NULL,
+    VoucherCode varchar(200) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CM_PayDetail_Exists
+    @PDId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CM_PayDetail WHERE PDId = @PDId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PayDetail_ADD
+    @PDId varchar(36), @PayId varchar(36), @ActualPayment decimal(18,2), @PcId varchar(36), @PlanId varchar(36),
+    @CommId varchar(6), @DepCode nvarchar(50), @CId varchar(36), @ContractName nvarchar(100),
+    @ContractNo nvarchar(50), @ContractMoney decimal(18,2), @ContractPayedMoney decimal(18,2), @PayType nchar(10),
+    @Schedule nvarchar(500), @ChId varchar(36), @CostId varchar(36), @CsId varchar(36), @PayMonth datetime,
+    @PayMoney decimal(18,2), @PayedMoney decimal(18,2), @DeclareMoney decimal(18,2), @AgreeMoney decimal(18,2),
+    @IsDelete int, @BudgetCsId varchar(36), @PlanDetailId varchar(50), @Rate decimal(18,2), @Payee nvarchar(200),
+    @BankName nvarchar(200), @BankAccount nvarchar(200), @VoucherNo nvarchar(200), @DeliveryOrderNo nvarchar(200),
+    @PutStorageOrderNo nvarchar(200), @CostTreatment nvarchar(30), @PrepaidMoney decimal(18,2),
+    @HasSpreadMoney decimal(18,2), @VoucherCode varchar(200)
+AS
+BEGIN
+    INSERT INTO Tb_CM_PayDetail (PDId, PayId, ActualPayment, PcId, PlanId, CommId, DepCode, CId, ContractName,
+        ContractNo, ContractMoney, ContractPayedMoney, PayType, Schedule, ChId, CostId, CsId, PayMonth, PayMoney,
+        PayedMoney, DeclareMoney, AgreeMoney, IsDelete, BudgetCsId, PlanDetailId, Rate, Payee, BankName, BankAccount,
+        VoucherNo, DeliveryOrderNo, PutStorageOrderNo, CostTreatment, PrepaidMoney, HasSpreadMoney, VoucherCode)
+    VALUES (@PDId, @PayId, @ActualPayment, @PcId, @PlanId, @CommId, @DepCode, @CId, @ContractName, @ContractNo,
+        @ContractMoney, @ContractPayedMoney, @PayType, @Schedule, @ChId, @CostId, @CsId, @PayMonth, @PayMoney,
+        @PayedMoney, @DeclareMoney, @AgreeMoney, @IsDelete, @BudgetCsId, @PlanDetailId, @Rate, @Payee, @BankName,
+        @BankAccount, @VoucherNo, @DeliveryOrderNo, @PutStorageOrderNo, @CostTreatment, @PrepaidMoney,
+        @HasSpreadMoney, @VoucherCode);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PayDetail_Update
+    @PDId varchar(36), @PayId varchar(36), @ActualPayment decimal(18,2), @PcId varchar(36), @PlanId varchar(36),
+    @CommId varchar(6), @DepCode nvarchar(50), @CId varchar(36), @ContractName nvarchar(100),
+    @ContractNo nvarchar(50), @ContractMoney decimal(18,2), @ContractPayedMoney decimal(18,2), @PayType nchar(10),
+    @Schedule nvarchar(500), @ChId varchar(36), @CostId varchar(36), @CsId varchar(36), @PayMonth datetime,
+    @PayMoney decimal(18,2), @PayedMoney decimal(18,2), @DeclareMoney decimal(18,2), @AgreeMoney decimal(18,2),
+    @IsDelete int, @BudgetCsId varchar(36), @PlanDetailId varchar(50), @Rate decimal(18,2), @Payee nvarchar(200),
+    @BankName nvarchar(200), @BankAccount nvarchar(200), @VoucherNo nvarchar(200), @DeliveryOrderNo nvarchar(200),
+    @PutStorageOrderNo nvarchar(200), @CostTreatment nvarchar(30), @PrepaidMoney decimal(18,2),
+    @HasSpreadMoney decimal(18,2), @VoucherCode varchar(200)
+AS
+BEGIN
+    UPDATE Tb_CM_PayDetail SET PayId = @PayId, ActualPayment = @ActualPayment, PcId = @PcId, PlanId = @PlanId,
+        CommId = @CommId, DepCode = @DepCode, CId = @CId, ContractName = @ContractName, ContractNo = @ContractNo,
+        ContractMoney = @ContractMoney, ContractPayedMoney = @ContractPayedMoney, PayType = @PayType,
+        Schedule = @Schedule, ChId = @ChId, CostId = @CostId, CsId = @CsId, PayMonth = @PayMonth,
+        PayMoney = @PayMoney, PayedMoney = @PayedMoney, DeclareMoney = @DeclareMoney, AgreeMoney = @AgreeMoney,
+        IsDelete = @IsDelete, BudgetCsId = @BudgetCsId, PlanDetailId = @PlanDetailId, Rate = @Rate, Payee = @Payee,
+        BankName = @BankName, BankAccount = @BankAccount, VoucherNo = @VoucherNo, DeliveryOrderNo = @DeliveryOrderNo,
+        PutStorageOrderNo = @PutStorageOrderNo, CostTreatment = @CostTreatment, PrepaidMoney = @PrepaidMoney,
+        HasSpreadMoney = @HasSpreadMoney, VoucherCode = @VoucherCode
+    WHERE PDId = @PDId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PayDetail_Delete
+    @PDId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CM_PayDetail WHERE PDId = @PDId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PayDetail_GetModel
+    @PDId varchar(50)
+AS
+BEGIN
+    SELECT PDId, PayId, ActualPayment, PcId, PlanId, CommId, DepCode, CId, ContractName, ContractNo, ContractMoney,
+        ContractPayedMoney, PayType, Schedule, ChId, CostId, CsId, PayMonth, PayMoney, PayedMoney, DeclareMoney,
+        AgreeMoney, IsDelete, BudgetCsId, PlanDetailId, Rate, Payee, BankName, BankAccount, VoucherNo,
+        DeliveryOrderNo, PutStorageOrderNo, CostTreatment, PrepaidMoney, HasSpreadMoney
+    FROM Tb_CM_PayDetail WHERE PDId = @PDId;
+END
+GO
+CREATE TABLE Tb_CM_PlanCharge (
+    PcId varchar(36) NOT NULL PRIMARY KEY,
+    PlanId varchar(36) NULL,
+    CommId varchar(6) NULL,
+    DepCode nvarchar(50) NULL,
+    CId varchar(36) NULL,
+    ContractName nvarchar(100) NULL,
+    ContractNo nvarchar(50) NULL,
+    ContractMoney decimal(18,2) NULL,
+    ContractPayedMoney decimal(18,2) NULL,
+    PayType nvarchar(50) NULL,
+    Schedule nvarchar(500) NULL,
+    ChId varchar(36) NULL,
+    CostId varchar(36) NULL,
+    CsId varchar(36) NULL,
+    PayMonth datetime NULL,
+    PayMoney decimal(18,2) NULL,
+    PayedMoney decimal(18,2) NULL,
+    DeclareMoney decimal(18,2) NULL,
+    AgreeMoney decimal(18,2) NULL,
+    Remark nvarchar(500) NULL,
+    IsDelete int NULL,
+    ActualPayment decimal(18,2) NULL,
+    PayDepCode varchar(50) NULL,
+    CapitalPlanFrom nvarchar(10) NULL,
+    PlanDetailId varchar(50) NULL,
+    Rate decimal(18,2) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CM_PlanCharge_Exists
+    @PcId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CM_PlanCharge WHERE PcId = @PcId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PlanCharge_ADD
+    @PcId varchar(36), @PlanId varchar(36), @CommId varchar(6), @DepCode nvarchar(50), @CId varchar(36),
+    @ContractName nvarchar(100), @ContractNo nvarchar(50), @ContractMoney decimal(18,2),
+    @ContractPayedMoney decimal(18,2), @PayType nvarchar(50), @Schedule nvarchar(500), @ChId varchar(36),
+    @CostId varchar(36), @CsId varchar(36), @PayMonth datetime, @PayMoney decimal(18,2), @PayedMoney decimal(18,2),
+    @DeclareMoney decimal(18,2), @AgreeMoney decimal(18,2), @Remark nvarchar(500), @IsDelete int,
+    @ActualPayment decimal(18,2), @PayDepCode varchar(50), @CapitalPlanFrom nvarchar(10), @PlanDetailId varchar(50),
+    @Rate decimal(18,2)
+AS
+BEGIN
+    INSERT INTO Tb_CM_PlanCharge (PcId, PlanId, CommId, DepCode, CId, ContractName, ContractNo, ContractMoney,
+        ContractPayedMoney, PayType, Schedule, ChId, CostId, CsId, PayMonth, PayMoney, PayedMoney, DeclareMoney,
+        AgreeMoney, Remark, IsDelete, ActualPayment, PayDepCode, CapitalPlanFrom, PlanDetailId, Rate)
+    VALUES (@PcId, @PlanId, @CommId, @DepCode, @CId, @ContractName, @ContractNo, @ContractMoney, @ContractPayedMoney,
+        @PayType, @Schedule, @ChId, @CostId, @CsId, @PayMonth, @PayMoney, @PayedMoney, @DeclareMoney, @AgreeMoney,
+        @Remark, @IsDelete, @ActualPayment, @PayDepCode, @CapitalPlanFrom, @PlanDetailId, @Rate);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PlanCharge_Update
+    @PcId varchar(36), @PlanId varchar(36), @CommId varchar(6), @DepCode nvarchar(50), @CId varchar(36),
+    @ContractName nvarchar(100), @ContractNo nvarchar(50), @ContractMoney decimal(18,2),
+    @ContractPayedMoney decimal(18,2), @PayType nvarchar(50), @Schedule nvarchar(500), @ChId varchar(36),
+    @CostId varchar(36), @CsId varchar(36), @PayMonth datetime, @PayMoney decimal(18,2), @PayedMoney decimal(18,2),
+    @DeclareMoney decimal(18,2), @AgreeMoney decimal(18,2), @Remark nvarchar(500), @IsDelete int,
+    @ActualPayment decimal(18,2), @PayDepCode varchar(50), @CapitalPlanFrom nvarchar(10), @PlanDetailId varchar(50),
+    @Rate decimal(18,2)
+AS
+BEGIN
+    UPDATE Tb_CM_PlanCharge SET PlanId = @PlanId, CommId = @CommId, DepCode = @DepCode, CId = @CId,
+        ContractName = @ContractName, ContractNo = @ContractNo, ContractMoney = @ContractMoney,
+        ContractPayedMoney = @ContractPayedMoney, PayType = @PayType, Schedule = @Schedule, ChId = @ChId,
+        CostId = @CostId, CsId = @CsId, PayMonth = @PayMonth, PayMoney = @PayMoney, PayedMoney = @PayedMoney,
+        DeclareMoney = @DeclareMoney, AgreeMoney = @AgreeMoney, Remark = @Remark, IsDelete = @IsDelete,
+        ActualPayment = @ActualPayment, PayDepCode = @PayDepCode, CapitalPlanFrom = @CapitalPlanFrom,
+        PlanDetailId = @PlanDetailId, Rate = @Rate
+    WHERE PcId = @PcId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PlanCharge_Delete
+    @PcId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CM_PlanCharge WHERE PcId = @PcId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CM_PlanCharge_GetModel
+    @PcId varchar(50)
+AS
+BEGIN
+    SELECT PcId, PlanId, CommId, DepCode, CId, ContractName, ContractNo, ContractMoney, ContractPayedMoney, PayType,
+        Schedule, ChId, CostId, CsId, PayMonth, PayMoney, PayedMoney, DeclareMoney, AgreeMoney, Remark, IsDelete,
+        ActualPayment, PayDepCode, CapitalPlanFrom, PlanDetailId, Rate
+    FROM Tb_CM_PlanCharge WHERE PcId = @PcId;
+END
+GO
+CREATE TABLE Tb_License_LicenseDetail (
+    LicenseId varchar(36) NOT NULL PRIMARY KEY,
+    Region nvarchar(200) NULL,
+    CorporateName nvarchar(500) NULL,
+    LicenseName nvarchar(500) NULL,
+    LicenseNumber nvarchar(200) NULL,
+    Status varchar(50) NULL,
+    OneCategory varchar(50) NULL,
+    TwoCategory varchar(100) NULL,
+    BusinessScope nvarchar(3999) NULL,
+    IsValid int NULL,
+    ValidTime datetime NULL,
+    CertificationDate datetime NULL,
+    CertificationAuthority varchar(200) NULL,
+    AnnualVerificationRate varchar(50) NULL,
+    OtherRate nvarchar(500) NULL,
+    NextAnnualVerificationRate datetime NULL,
+    DepositoryDepartment varchar(100) NULL,
+    Custodian varchar(100) NULL,
+    ContactInformation varchar(50) NULL,
+    IsOutsource int NULL,
+    OutsourcingCompany nvarchar(200) NULL,
+    OriginalNumber int NULL,
+    CopyNumber int NULL,
+    Remark nvarchar(3000) NULL,
+    AddTime datetime NULL,
+    AddPeople varchar(50) NULL,
+    IsDelete int NULL,
+    CommID int NULL,
+    OrganCode nvarchar(20) NULL,
+    Type varchar(20) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetail_Exists
+    @LicenseId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_License_LicenseDetail WHERE LicenseId = @LicenseId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetail_ADD
+    @LicenseId varchar(36), @Region nvarchar(200), @CorporateName nvarchar(500), @LicenseName nvarchar(500),
+    @LicenseNumber nvarchar(200), @Status varchar(50), @OneCategory varchar(50), @TwoCategory varchar(100),
+    @BusinessScope nvarchar(3999), @IsValid int, @ValidTime datetime, @CertificationDate datetime,
+    @CertificationAuthority varchar(200), @AnnualVerificationRate varchar(50), @OtherRate nvarchar(500),
+    @NextAnnualVerificationRate datetime, @DepositoryDepartment varchar(100), @Custodian varchar(100),
+    @ContactInformation varchar(50), @IsOutsource int, @OutsourcingCompany nvarchar(200), @OriginalNumber int,
+    @CopyNumber int, @Remark nvarchar(3000), @AddTime datetime, @AddPeople varchar(50), @IsDelete int, @CommID int,
+    @OrganCode nvarchar(20), @Type varchar(20)
+AS
+BEGIN
+    INSERT INTO Tb_License_LicenseDetail (LicenseId, Region, CorporateName, LicenseName, LicenseNumber, Status,
+        OneCategory, TwoCategory, BusinessScope, IsValid, ValidTime, CertificationDate, CertificationAuthority,
+        AnnualVerificationRate, OtherRate, NextAnnualVerificationRate, DepositoryDepartment, Custodian,
+        ContactInformation, IsOutsource, OutsourcingCompany, OriginalNumber, CopyNumber, Remark, AddTime, AddPeople,
+        IsDelete, CommID, OrganCode, Type)
+    VALUES (@LicenseId, @Region, @CorporateName, @LicenseName, @LicenseNumber, @Status, @OneCategory, @TwoCategory,
+        @BusinessScope, @IsValid, @ValidTime, @CertificationDate, @CertificationAuthority, @AnnualVerificationRate,
+        @OtherRate, @NextAnnualVerificationRate, @DepositoryDepartment, @Custodian, @ContactInformation, @IsOutsource,
+        @OutsourcingCompany, @OriginalNumber, @CopyNumber, @Remark, @AddTime, @AddPeople, @IsDelete, @CommID,
+        @OrganCode, @Type);
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetail_Update
+    @LicenseId varchar(36), @Region nvarchar(200), @CorporateName nvarchar(500), @LicenseName nvarchar(500),
+    @LicenseNumber nvarchar(200), @Status varchar(50), @OneCategory varchar(50), @TwoCategory varchar(100),
+    @BusinessScope nvarchar(3999), @IsValid int, @ValidTime datetime, @CertificationDate datetime,
+    @CertificationAuthority varchar(200), @AnnualVerificationRate varchar(50), @OtherRate nvarchar(500),
+    @NextAnnualVerificationRate datetime, @DepositoryDepartment varchar(100), @Custodian varchar(100),
+    @ContactInformation varchar(50), @IsOutsource int, @OutsourcingCompany nvarchar(200), @OriginalNumber int,
+    @CopyNumber int, @Remark nvarchar(3000), @AddTime datetime, @AddPeople varchar(50), @IsDelete int, @CommID int,
+    @OrganCode nvarchar(20), @Type varchar(20)
+AS
+BEGIN
+    UPDATE Tb_License_LicenseDetail SET Region = @Region, CorporateName = @CorporateName, LicenseName = @LicenseName,
+        LicenseNumber = @LicenseNumber, Status = @Status, OneCategory = @OneCategory, TwoCategory = @TwoCategory,
+        BusinessScope = @BusinessScope, IsValid = @IsValid, ValidTime = @ValidTime,
+        CertificationDate = @CertificationDate, CertificationAuthority = @CertificationAuthority,
+        AnnualVerificationRate = @AnnualVerificationRate, OtherRate = @OtherRate,
+        NextAnnualVerificationRate = @NextAnnualVerificationRate, DepositoryDepartment = @DepositoryDepartment,
+        Custodian = @Custodian, ContactInformation = @ContactInformation, IsOutsource = @IsOutsource,
+        OutsourcingCompany = @OutsourcingCompany, OriginalNumber = @OriginalNumber, CopyNumber = @CopyNumber,
+        Remark = @Remark, AddTime = @AddTime, AddPeople = @AddPeople, IsDelete = @IsDelete, CommID = @CommID,
+        OrganCode = @OrganCode, Type = @Type
+    WHERE LicenseId = @LicenseId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetail_Delete
+    @LicenseId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_License_LicenseDetail WHERE LicenseId = @LicenseId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetail_GetModel
+    @LicenseId varchar(50)
+AS
+BEGIN
+    SELECT LicenseId, Region, CorporateName, LicenseName, LicenseNumber, Status, OneCategory, TwoCategory,
+        BusinessScope, IsValid, ValidTime, CertificationDate, CertificationAuthority, AnnualVerificationRate,
+        OtherRate, NextAnnualVerificationRate, DepositoryDepartment, Custodian, ContactInformation, IsOutsource,
+        OutsourcingCompany, OriginalNumber, CopyNumber, Remark, AddTime, AddPeople, IsDelete, CommID, OrganCode, Type
+    FROM Tb_License_LicenseDetail WHERE LicenseId = @LicenseId;
+END
+GO
+CREATE TABLE Tb_License_LicenseDetailUpdate (
+    LicenseUpdateId varchar(36) NOT NULL PRIMARY KEY,
+    LicenseId varchar(36) NULL,
+    Region nvarchar(200) NULL,
+    CorporateName nvarchar(500) NULL,
+    LicenseName nvarchar(500) NULL,
+    LicenseNumber nvarchar(200) NULL,
+    Status varchar(50) NULL,
+    OneCategory varchar(50) NULL,
+    TwoCategory varchar(100) NULL,
+    BusinessScope nvarchar(3999) NULL,
+    IsValid int NULL,
+    ValidTime datetime NULL,
+    CertificationDate datetime NULL,
+    CertificationAuthority varchar(200) NULL,
+    AnnualVerificationRate varchar(50) NULL,
+    OtherRate nvarchar(500) NULL,
+    NextAnnualVerificationRate datetime NULL,
+    DepositoryDepartment varchar(100) NULL,
+    Custodian varchar(100) NULL,
+    ContactInformation varchar(50) NULL,
+    IsOutsource int NULL,
+    OutsourcingCompany nvarchar(200) NULL,
+    OriginalNumber int NULL,
+    CopyNumber int NULL,
+    Remark nvarchar(3000) NULL,
+    UpdateTime datetime NULL,
+    UpdatedPeople varchar(50) NULL,
+    IsDelete int NULL,
+    CommID int NULL,
+    OrganCode nvarchar(20) NULL,
+    Type varchar(20) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetailUpdate_Exists
+    @LicenseUpdateId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_License_LicenseDetailUpdate WHERE LicenseUpdateId = @LicenseUpdateId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetailUpdate_ADD
+    @LicenseUpdateId varchar(36), @LicenseId varchar(36), @Region nvarchar(200), @CorporateName nvarchar(500),
+    @LicenseName nvarchar(500), @LicenseNumber nvarchar(200), @Status varchar(50), @OneCategory varchar(50),
+    @TwoCategory varchar(100), @BusinessScope nvarchar(3999), @IsValid int, @ValidTime datetime,
+    @CertificationDate datetime, @CertificationAuthority varchar(200), @AnnualVerificationRate varchar(50),
+    @OtherRate nvarchar(500), @NextAnnualVerificationRate datetime, @DepositoryDepartment varchar(100),
+    @Custodian varchar(100), @ContactInformation varchar(50), @IsOutsource int, @OutsourcingCompany nvarchar(200),
+    @OriginalNumber int, @CopyNumber int, @Remark nvarchar(3000), @UpdateTime datetime, @UpdatedPeople varchar(50),
+    @IsDelete int, @CommID int, @OrganCode nvarchar(20), @Type varchar(20)
+AS
+BEGIN
+    INSERT INTO Tb_License_LicenseDetailUpdate (LicenseUpdateId, LicenseId, Region, CorporateName, LicenseName,
+        LicenseNumber, Status, OneCategory, TwoCategory, BusinessScope, IsValid, ValidTime, CertificationDate,
+        CertificationAuthority, AnnualVerificationRate, OtherRate, NextAnnualVerificationRate, DepositoryDepartment,
+        Custodian, ContactInformation, IsOutsource, OutsourcingCompany, OriginalNumber, CopyNumber, Remark,
+        UpdateTime, UpdatedPeople, IsDelete, CommID, OrganCode, Type)
+    VALUES (@LicenseUpdateId, @LicenseId, @Region, @CorporateName, @LicenseName, @LicenseNumber, @Status,
+        @OneCategory, @TwoCategory, @BusinessScope, @IsValid, @ValidTime, @CertificationDate, @CertificationAuthority,
+        @AnnualVerificationRate, @OtherRate, @NextAnnualVerificationRate, @DepositoryDepartment, @Custodian,
+        @ContactInformation, @IsOutsource, @OutsourcingCompany, @OriginalNumber, @CopyNumber, @Remark, @UpdateTime,
+        @UpdatedPeople, @IsDelete, @CommID, @OrganCode, @Type);
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetailUpdate_Update
+    @LicenseUpdateId varchar(36), @LicenseId varchar(36), @Region nvarchar(200), @CorporateName nvarchar(500),
+    @LicenseName nvarchar(500), @LicenseNumber nvarchar(200), @Status varchar(50), @OneCategory varchar(50),
+    @TwoCategory varchar(100), @BusinessScope nvarchar(3999), @IsValid int, @ValidTime datetime,
+    @CertificationDate datetime, @CertificationAuthority varchar(200), @AnnualVerificationRate varchar(50),
+    @OtherRate nvarchar(500), @NextAnnualVerificationRate datetime, @DepositoryDepartment varchar(100),
+    @Custodian varchar(100), @ContactInformation varchar(50), @IsOutsource int, @OutsourcingCompany nvarchar(200),
+    @OriginalNumber int, @CopyNumber int, @Remark nvarchar(3000), @UpdateTime datetime, @UpdatedPeople varchar(50),
+    @IsDelete int, @CommID int, @OrganCode nvarchar(20), @Type varchar(20)
+AS
+BEGIN
+    UPDATE Tb_License_LicenseDetailUpdate SET LicenseId = @LicenseId, Region = @Region,
+        CorporateName = @CorporateName, LicenseName = @LicenseName, LicenseNumber = @LicenseNumber, Status = @Status,
+        OneCategory = @OneCategory, TwoCategory = @TwoCategory, BusinessScope = @BusinessScope, IsValid = @IsValid,
+        ValidTime = @ValidTime, CertificationDate = @CertificationDate,
+        CertificationAuthority = @CertificationAuthority, AnnualVerificationRate = @AnnualVerificationRate,
+        OtherRate = @OtherRate, NextAnnualVerificationRate = @NextAnnualVerificationRate,
+        DepositoryDepartment = @DepositoryDepartment, Custodian = @Custodian,
+        ContactInformation = @ContactInformation, IsOutsource = @IsOutsource,
+        OutsourcingCompany = @OutsourcingCompany, OriginalNumber = @OriginalNumber, CopyNumber = @CopyNumber,
+        Remark = @Remark, UpdateTime = @UpdateTime, UpdatedPeople = @UpdatedPeople, IsDelete = @IsDelete,
+        CommID = @CommID, OrganCode = @OrganCode, Type = @Type
+    WHERE LicenseUpdateId = @LicenseUpdateId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetailUpdate_Delete
+    @LicenseUpdateId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_License_LicenseDetailUpdate WHERE LicenseUpdateId = @LicenseUpdateId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_License_LicenseDetailUpdate_GetModel
+    @LicenseUpdateId varchar(50)
+AS
+BEGIN
+    SELECT LicenseUpdateId, LicenseId, Region, CorporateName, LicenseName, LicenseNumber, Status, OneCategory,
+        TwoCategory, BusinessScope, IsValid, ValidTime, CertificationDate, CertificationAuthority,
+        AnnualVerificationRate, OtherRate, NextAnnualVerificationRate, DepositoryDepartment, Custodian,
+        ContactInformation, IsOutsource, OutsourcingCompany, OriginalNumber, CopyNumber, Remark, UpdateTime,
+        UpdatedPeople, IsDelete, CommID, OrganCode, Type
+    FROM Tb_License_LicenseDetailUpdate WHERE LicenseUpdateId = @LicenseUpdateId;
+END
+GO
+CREATE TABLE Tb_CM_Plan (
+    PlanId varchar(36) NOT NULL PRIMARY KEY,
+    PlanNo nvarchar(50) NULL,
+    CommId varchar(6) NULL,
+    DepCode nvarchar(50) NULL,
+    PlanPerson varchar(36) NULL,
+    PlanMonth datetime NULL,
+    StartPerson varchar(36) NULL,
+    StartTime datetime NULL,
+    AgreeMoney decimal(18,2) NULL,
+    DeclareMoney decimal(18,2) NULL,
+    PayMoney decimal(18,2) NULL,
+    Statue nvarchar(20) NULL,
+    IsDelete int NULL,
+    Remark nvarchar(500) NULL,
+    ParentPlanIds varchar(4000) NULL,
+    IsFinal int NULL
+);
+GO
+CREATE TABLE Tb_CM_Supplier (
+    SId varchar(36) NOT NULL PRIMARY KEY,
+    ManageUnit nvarchar(100) NULL,
+    SuiplierType varchar(36) NULL,
+    PartnerLevel nvarchar(20) NULL,
+    SupplierName nvarchar(100) NULL,
+    EnterpriseType nvarchar(50) NULL,
+    Address nvarchar(200) NULL,
+    LegalPerson nvarchar(50) NULL,
+    RegisteredCapital decimal(18,2) NULL,
+    RegisteredDate datetime NULL,
+    BeginTime datetime NULL,
+    EndTime datetime NULL,
+    BusinessScope nvarchar(1000) NULL,
+    Citys nvarchar(200) NULL,
+    OfficeAddress nvarchar(200) NULL,
+    LinkMan nvarchar(50) NULL,
+    LinkManJob nvarchar(50) NULL,
+    LinkTel varchar(50) NULL,
+    BankName nvarchar(200) NULL,
+    Account nvarchar(50) NULL,
+    SupplierNo nvarchar(50) NULL,
+    PartnerBeginTime datetime NULL,
+    PartnerEndTime datetime NULL,
+    Remark nvarchar(500) NULL,
+    Status nvarchar(20) NULL,
+    IsDelete int NULL
+);
+GO
+CREATE TABLE Tb_CM_SupplierReview (
+    SrId varchar(36) NOT NULL PRIMARY KEY,
+    SId varchar(36) NULL,
+    PartnerLevel nvarchar(20) NULL,
+    SupplierName nvarchar(100) NULL,
+    SupplierNo nvarchar(50) NULL,
+    PartnerReason nvarchar(500) NULL,
+    PartnerBeginTime datetime NULL,
+    PartnerEndTime datetime NULL,
+    PartnerEvaluate nvarchar(500) NULL,
+    Remark nvarchar(500) NULL,
+    IsDelete int NULL,
+    Status nvarchar(20) NULL
+);
+GO
+CREATE TABLE Tb_CM_SupplierToComm (
+    ScId varchar(36) NOT NULL PRIMARY KEY,
+    SId varchar(36) NULL,
+    CommId varchar(6) NULL,
+    IsDelete int NULL
+);
+GO
+CREATE TABLE Tb_CM_Dictionary (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    DType nvarchar(50) NULL,
+    Name nvarchar(100) NULL,
+    Code varchar(50) NULL,
+    Sort int NULL,
+    IsDelete int NULL
+);
+GO
+CREATE TABLE Tb_Budget_Change (
+    ChangeID varchar(36) NOT NULL PRIMARY KEY,
+    ChangeNO nvarchar(50) NULL,
+    BudgetCompany nvarchar(100) NULL,
+    BudgetYear int NULL,
+    ChangeType nvarchar(50) NULL,
+    ChangeMemo nvarchar(500) NULL,
+    ChangeUser nvarchar(50) NULL,
+    ChangeDate datetime NULL,
+    Memo nvarchar(500) NULL,
+    IsDelete int NULL,
+    CreateUser nvarchar(50) NULL,
+    CreateDate datetime NULL,
+    AuditingState int NULL,
+    AuditingUser nvarchar(50) NULL,
+    AuditingDate datetime NULL
+);
+GO

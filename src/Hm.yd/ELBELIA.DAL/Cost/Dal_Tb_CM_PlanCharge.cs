@@ -22,7 +22,7 @@ namespace ELBELIA.DAL.Cost
             int result;
             SqlParameter[] parameters = { new SqlParameter("@PcId", SqlDbType.VarChar,50) };
             parameters[0].Value = PcId;
-            DbHelperSQL.RunProcedure("Proc_Tb_CM_PlanCharge_Exists", parameters, out result);
+            result = DbHelperSQL.RunProcedure("Proc_Tb_CM_PlanCharge_Exists", parameters, out result);
             if (result == 1)
             {
 			    return true;
