@@ -80,3 +80,1119 @@ BEGIN
     SELECT BlacklistId, BlacklistTime, Cause, AddName, IsRemove, RemoveCause, PersonId FROM Tb_Pm_Blacklist WHERE BlacklistId = @BlacklistId;
 END
 GO
+
+-- ==== Eq, Cp, Qm, Role ====
+
+CREATE TABLE Tb_Eq_Equipment (
+    EquipmentId varchar(36) NOT NULL PRIMARY KEY,
+    CommID int NULL,
+    Sort int NULL,
+    SystemId varchar(36) NULL,
+    RankId varchar(36) NULL,
+    SpaceId varchar(36) NULL,
+    EquipmentName nvarchar(500) NULL,
+    EquipmentNO nvarchar(500) NULL,
+    AssetsNO nvarchar(500) NULL,
+    IsMeasureEquipment int NULL,
+    EBrand nvarchar(500) NULL,
+    EModel nvarchar(500) NULL,
+    Manufacturers nvarchar(500) NULL,
+    ManufacturingNumber nvarchar(500) NULL,
+    ManufacturingDate datetime NULL,
+    WarrantyPeriod int NULL,
+    ManufacturersPerson nvarchar(100) NULL,
+    ManufacturersTel nvarchar(100) NULL,
+    InstallCompany nvarchar(500) NULL,
+    InstallPosition nvarchar(50) NULL,
+    CompletionDate datetime NULL,
+    CompletionPerson nvarchar(100) NULL,
+    CompletionTel nvarchar(100) NULL,
+    RunDate datetime NULL,
+    ValueOfEquipment decimal(18,2) NULL,
+    EpreciationAge int NULL,
+    RateOfDepreciation int NULL,
+    DepCode nvarchar(100) NULL,
+    Statue nvarchar(100) NULL,
+    QRCode nvarchar(500) NULL,
+    Remark nvarchar(3999) NULL,
+    EPOutputPower nvarchar(200) NULL,
+    EPInputPower nvarchar(200) NULL,
+    EPPhysicalSize nvarchar(200) NULL,
+    EPEnergyConsumption nvarchar(200) NULL,
+    EPRemark nvarchar(1000) NULL,
+    EMPMotorPower nvarchar(200) NULL,
+    EMPKV nvarchar(200) NULL,
+    EMPRatedCurrent nvarchar(200) NULL,
+    EMPProductAddr nvarchar(500) NULL,
+    EMPRemark nvarchar(1000) NULL,
+    CCPhysicalSize nvarchar(200) NULL,
+    CCKV nvarchar(200) NULL,
+    CCRatedCurrent nvarchar(200) NULL,
+    CCProductAddr nvarchar(500) NULL,
+    CCRemark nvarchar(1000) NULL,
+    IsDelete int NULL,
+    AddUserId varchar(50) NULL,
+    AddTime datetime NULL,
+    OperationUserId varchar(50) NULL,
+    OperationTime datetime NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL,
+    FigureNumber nvarchar(60) NULL,
+    ControlArea nvarchar(200) NULL,
+    EquipmentSize nvarchar(200) NULL,
+    EquipmentWeight varchar(100) NULL,
+    DepreciationMethod nvarchar(200) NULL,
+    MaintenanceStatus nvarchar(200) NULL,
+    ManufacturersMailbox nvarchar(200) NULL,
+    CompletionMailbox nvarchar(200) NULL,
+    SettlementQualityAssuranceFunds nvarchar(200) NULL,
+    SettlementQualityAssuranceFundsFileNumber nvarchar(200) NULL,
+    TransactionStatus nvarchar(200) NULL,
+    PlaceOfOrigin nvarchar(200) NULL,
+    ServiceYear nvarchar(30) NULL,
+    EquipmentLevel nvarchar(50) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Equipment_Exists
+    @EquipmentId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_Eq_Equipment WHERE EquipmentId = @EquipmentId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Equipment_ADD
+    @EquipmentId varchar(36), @CommID int, @Sort int, @SystemId varchar(36), @RankId varchar(36),
+    @SpaceId varchar(36), @EquipmentName nvarchar(500), @EquipmentNO nvarchar(500), @AssetsNO nvarchar(500),
+    @IsMeasureEquipment int, @EBrand nvarchar(500), @EModel nvarchar(500), @Manufacturers nvarchar(500),
+    @ManufacturingNumber nvarchar(500), @ManufacturingDate datetime, @WarrantyPeriod int,
+    @ManufacturersPerson nvarchar(100), @ManufacturersTel nvarchar(100), @InstallCompany nvarchar(500),
+    @InstallPosition nvarchar(50), @CompletionDate datetime, @CompletionPerson nvarchar(100),
+    @CompletionTel nvarchar(100), @RunDate datetime, @ValueOfEquipment decimal(18,2), @EpreciationAge int,
+    @RateOfDepreciation int, @DepCode nvarchar(100), @Statue nvarchar(100), @QRCode nvarchar(500),
+    @Remark nvarchar(3999), @EPOutputPower nvarchar(200), @EPInputPower nvarchar(200), @EPPhysicalSize nvarchar(200),
+    @EPEnergyConsumption nvarchar(200), @EPRemark nvarchar(1000), @EMPMotorPower nvarchar(200), @EMPKV nvarchar(200),
+    @EMPRatedCurrent nvarchar(200), @EMPProductAddr nvarchar(500), @EMPRemark nvarchar(1000),
+    @CCPhysicalSize nvarchar(200), @CCKV nvarchar(200), @CCRatedCurrent nvarchar(200), @CCProductAddr nvarchar(500),
+    @CCRemark nvarchar(1000), @IsDelete int, @AddUserId varchar(50), @AddTime datetime, @OperationUserId varchar(50),
+    @OperationTime datetime, @DelUserId varchar(50), @DelTime datetime, @FigureNumber nvarchar(60),
+    @ControlArea nvarchar(200), @EquipmentSize nvarchar(200), @EquipmentWeight varchar(100),
+    @DepreciationMethod nvarchar(200), @MaintenanceStatus nvarchar(200), @ManufacturersMailbox nvarchar(200),
+    @CompletionMailbox nvarchar(200), @SettlementQualityAssuranceFunds nvarchar(200),
+    @SettlementQualityAssuranceFundsFileNumber nvarchar(200), @TransactionStatus nvarchar(200),
+    @PlaceOfOrigin nvarchar(200), @ServiceYear nvarchar(30), @EquipmentLevel nvarchar(50)
+AS
+BEGIN
+    INSERT INTO Tb_Eq_Equipment (
+        EquipmentId, CommID, Sort, SystemId, RankId, SpaceId, EquipmentName, EquipmentNO, AssetsNO,
+        IsMeasureEquipment, EBrand, EModel, Manufacturers, ManufacturingNumber, ManufacturingDate, WarrantyPeriod,
+        ManufacturersPerson, ManufacturersTel, InstallCompany, InstallPosition, CompletionDate, CompletionPerson,
+        CompletionTel, RunDate, ValueOfEquipment, EpreciationAge, RateOfDepreciation, DepCode, Statue, QRCode,
+        Remark, EPOutputPower, EPInputPower, EPPhysicalSize, EPEnergyConsumption, EPRemark, EMPMotorPower, EMPKV,
+        EMPRatedCurrent, EMPProductAddr, EMPRemark, CCPhysicalSize, CCKV, CCRatedCurrent, CCProductAddr, CCRemark,
+        IsDelete, AddUserId, AddTime, OperationUserId, OperationTime, DelUserId, DelTime, FigureNumber, ControlArea,
+        EquipmentSize, EquipmentWeight, DepreciationMethod, MaintenanceStatus, ManufacturersMailbox,
+        CompletionMailbox, SettlementQualityAssuranceFunds, SettlementQualityAssuranceFundsFileNumber,
+        TransactionStatus, PlaceOfOrigin, ServiceYear, EquipmentLevel)
+    VALUES (
+        @EquipmentId, @CommID, @Sort, @SystemId, @RankId, @SpaceId, @EquipmentName, @EquipmentNO, @AssetsNO,
+        @IsMeasureEquipment, @EBrand, @EModel, @Manufacturers, @ManufacturingNumber, @ManufacturingDate,
+        @WarrantyPeriod, @ManufacturersPerson, @ManufacturersTel, @InstallCompany, @InstallPosition, @CompletionDate,
+        @CompletionPerson, @CompletionTel, @RunDate, @ValueOfEquipment, @EpreciationAge, @RateOfDepreciation,
+        @DepCode, @Statue, @QRCode, @Remark, @EPOutputPower, @EPInputPower, @EPPhysicalSize, @EPEnergyConsumption,
+        @EPRemark, @EMPMotorPower, @EMPKV, @EMPRatedCurrent, @EMPProductAddr, @EMPRemark, @CCPhysicalSize, @CCKV,
+        @CCRatedCurrent, @CCProductAddr, @CCRemark, @IsDelete, @AddUserId, @AddTime, @OperationUserId,
+        @OperationTime, @DelUserId, @DelTime, @FigureNumber, @ControlArea, @EquipmentSize, @EquipmentWeight,
+        @DepreciationMethod, @MaintenanceStatus, @ManufacturersMailbox, @CompletionMailbox,
+        @SettlementQualityAssuranceFunds, @SettlementQualityAssuranceFundsFileNumber, @TransactionStatus,
+        @PlaceOfOrigin, @ServiceYear, @EquipmentLevel);
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Equipment_Update
+    @EquipmentId varchar(36), @CommID int, @Sort int, @SystemId varchar(36), @RankId varchar(36),
+    @SpaceId varchar(36), @EquipmentName nvarchar(500), @EquipmentNO nvarchar(500), @AssetsNO nvarchar(500),
+    @IsMeasureEquipment int, @EBrand nvarchar(500), @EModel nvarchar(500), @Manufacturers nvarchar(500),
+    @ManufacturingNumber nvarchar(500), @ManufacturingDate datetime, @WarrantyPeriod int,
+    @ManufacturersPerson nvarchar(100), @ManufacturersTel nvarchar(100), @InstallCompany nvarchar(500),
+    @InstallPosition nvarchar(50), @CompletionDate datetime, @CompletionPerson nvarchar(100),
+    @CompletionTel nvarchar(100), @RunDate datetime, @ValueOfEquipment decimal(18,2), @EpreciationAge int,
+    @RateOfDepreciation int, @DepCode nvarchar(100), @Statue nvarchar(100), @QRCode nvarchar(500),
+    @Remark nvarchar(3999), @EPOutputPower nvarchar(200), @EPInputPower nvarchar(200), @EPPhysicalSize nvarchar(200),
+    @EPEnergyConsumption nvarchar(200), @EPRemark nvarchar(1000), @EMPMotorPower nvarchar(200), @EMPKV nvarchar(200),
+    @EMPRatedCurrent nvarchar(200), @EMPProductAddr nvarchar(500), @EMPRemark nvarchar(1000),
+    @CCPhysicalSize nvarchar(200), @CCKV nvarchar(200), @CCRatedCurrent nvarchar(200), @CCProductAddr nvarchar(500),
+    @CCRemark nvarchar(1000), @IsDelete int, @AddUserId varchar(50), @AddTime datetime, @OperationUserId varchar(50),
+    @OperationTime datetime, @DelUserId varchar(50), @DelTime datetime, @FigureNumber nvarchar(60),
+    @ControlArea nvarchar(200), @EquipmentSize nvarchar(200), @EquipmentWeight varchar(100),
+    @DepreciationMethod nvarchar(200), @MaintenanceStatus nvarchar(200), @ManufacturersMailbox nvarchar(200),
+    @CompletionMailbox nvarchar(200), @SettlementQualityAssuranceFunds nvarchar(200),
+    @SettlementQualityAssuranceFundsFileNumber nvarchar(200), @TransactionStatus nvarchar(200),
+    @PlaceOfOrigin nvarchar(200), @ServiceYear nvarchar(30), @EquipmentLevel nvarchar(50)
+AS
+BEGIN
+    UPDATE Tb_Eq_Equipment SET
+        CommID = @CommID, Sort = @Sort, SystemId = @SystemId, RankId = @RankId, SpaceId = @SpaceId,
+        EquipmentName = @EquipmentName, EquipmentNO = @EquipmentNO, AssetsNO = @AssetsNO,
+        IsMeasureEquipment = @IsMeasureEquipment, EBrand = @EBrand, EModel = @EModel, Manufacturers = @Manufacturers,
+        ManufacturingNumber = @ManufacturingNumber, ManufacturingDate = @ManufacturingDate,
+        WarrantyPeriod = @WarrantyPeriod, ManufacturersPerson = @ManufacturersPerson,
+        ManufacturersTel = @ManufacturersTel, InstallCompany = @InstallCompany, InstallPosition = @InstallPosition,
+        CompletionDate = @CompletionDate, CompletionPerson = @CompletionPerson, CompletionTel = @CompletionTel,
+        RunDate = @RunDate, ValueOfEquipment = @ValueOfEquipment, EpreciationAge = @EpreciationAge,
+        RateOfDepreciation = @RateOfDepreciation, DepCode = @DepCode, Statue = @Statue, QRCode = @QRCode,
+        Remark = @Remark, EPOutputPower = @EPOutputPower, EPInputPower = @EPInputPower,
+        EPPhysicalSize = @EPPhysicalSize, EPEnergyConsumption = @EPEnergyConsumption, EPRemark = @EPRemark,
+        EMPMotorPower = @EMPMotorPower, EMPKV = @EMPKV, EMPRatedCurrent = @EMPRatedCurrent,
+        EMPProductAddr = @EMPProductAddr, EMPRemark = @EMPRemark, CCPhysicalSize = @CCPhysicalSize, CCKV = @CCKV,
+        CCRatedCurrent = @CCRatedCurrent, CCProductAddr = @CCProductAddr, CCRemark = @CCRemark, IsDelete = @IsDelete,
+        AddUserId = @AddUserId, AddTime = @AddTime, OperationUserId = @OperationUserId,
+        OperationTime = @OperationTime, DelUserId = @DelUserId, DelTime = @DelTime, FigureNumber = @FigureNumber,
+        ControlArea = @ControlArea, EquipmentSize = @EquipmentSize, EquipmentWeight = @EquipmentWeight,
+        DepreciationMethod = @DepreciationMethod, MaintenanceStatus = @MaintenanceStatus,
+        ManufacturersMailbox = @ManufacturersMailbox, CompletionMailbox = @CompletionMailbox,
+        SettlementQualityAssuranceFunds = @SettlementQualityAssuranceFunds,
+        SettlementQualityAssuranceFundsFileNumber = @SettlementQualityAssuranceFundsFileNumber,
+        TransactionStatus = @TransactionStatus, PlaceOfOrigin = @PlaceOfOrigin, ServiceYear = @ServiceYear,
+        EquipmentLevel = @EquipmentLevel
+    WHERE EquipmentId = @EquipmentId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Equipment_Delete
+    @EquipmentId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_Eq_Equipment WHERE EquipmentId = @EquipmentId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Equipment_GetModel
+    @EquipmentId varchar(50)
+AS
+BEGIN
+    SELECT
+        EquipmentId, CommID, Sort, SystemId, RankId, SpaceId, EquipmentName, EquipmentNO, AssetsNO,
+        IsMeasureEquipment, EBrand, EModel, Manufacturers, ManufacturingNumber, ManufacturingDate, WarrantyPeriod,
+        ManufacturersPerson, ManufacturersTel, InstallCompany, InstallPosition, CompletionDate, CompletionPerson,
+        CompletionTel, RunDate, ValueOfEquipment, EpreciationAge, RateOfDepreciation, DepCode, Statue, QRCode,
+        Remark, EPOutputPower, EPInputPower, EPPhysicalSize, EPEnergyConsumption, EPRemark, EMPMotorPower, EMPKV,
+        EMPRatedCurrent, EMPProductAddr, EMPRemark, CCPhysicalSize, CCKV, CCRatedCurrent, CCProductAddr, CCRemark,
+        IsDelete, AddUserId, AddTime, OperationUserId, OperationTime, DelUserId, DelTime, FigureNumber, ControlArea,
+        EquipmentSize, EquipmentWeight, DepreciationMethod, MaintenanceStatus, ManufacturersMailbox,
+        CompletionMailbox, SettlementQualityAssuranceFunds, SettlementQualityAssuranceFundsFileNumber,
+        TransactionStatus, PlaceOfOrigin, ServiceYear, EquipmentLevel
+    FROM Tb_Eq_Equipment WHERE EquipmentId = @EquipmentId;
+END
+GO
+CREATE TABLE Tb_Eq_PlanDetail_Inspection (
+    DetailId varchar(36) NOT NULL PRIMARY KEY,
+    PlanId varchar(36) NULL,
+    EquipmentId varchar(36) NULL,
+    InspectionStandardId varchar(36) NULL,
+    InspectionStandardDetailId varchar(36) NULL,
+    InspectionContent nvarchar(500) NULL,
+    InputType int NULL,
+    CheckType int NULL,
+    NumType nvarchar(500) NULL,
+    IsInspectionRegistration int NULL,
+    IsControl int NULL,
+    Remark nvarchar(500) NULL,
+    Sort int NULL,
+    IsDelete int NULL,
+    AddUserId varchar(50) NULL,
+    AddTime datetime NULL,
+    OperationUserId varchar(50) NULL,
+    OperationTime datetime NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Exists
+    @DetailId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_Eq_PlanDetail_Inspection WHERE DetailId = @DetailId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_ADD
+    @DetailId varchar(36), @PlanId varchar(36), @EquipmentId varchar(36), @InspectionStandardId varchar(36),
+    @InspectionStandardDetailId varchar(36), @InspectionContent nvarchar(500), @InputType int, @CheckType int,
+    @NumType nvarchar(500), @IsInspectionRegistration int, @IsControl int, @Remark nvarchar(500), @Sort int,
+    @IsDelete int, @AddUserId varchar(50), @AddTime datetime, @OperationUserId varchar(50), @OperationTime datetime,
+    @DelUserId varchar(50), @DelTime datetime
+AS
+BEGIN
+    INSERT INTO Tb_Eq_PlanDetail_Inspection (
+        DetailId, PlanId, EquipmentId, InspectionStandardId, InspectionStandardDetailId, InspectionContent,
+        InputType, CheckType, NumType, IsInspectionRegistration, IsControl, Remark, Sort, IsDelete, AddUserId,
+        AddTime, OperationUserId, OperationTime, DelUserId, DelTime)
+    VALUES (
+        @DetailId, @PlanId, @EquipmentId, @InspectionStandardId, @InspectionStandardDetailId, @InspectionContent,
+        @InputType, @CheckType, @NumType, @IsInspectionRegistration, @IsControl, @Remark, @Sort, @IsDelete,
+        @AddUserId, @AddTime, @OperationUserId, @OperationTime, @DelUserId, @DelTime);
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Update
+    @DetailId varchar(36), @PlanId varchar(36), @EquipmentId varchar(36), @InspectionStandardId varchar(36),
+    @InspectionStandardDetailId varchar(36), @InspectionContent nvarchar(500), @InputType int, @CheckType int,
+    @NumType nvarchar(500), @IsInspectionRegistration int, @IsControl int, @Remark nvarchar(500), @Sort int,
+    @IsDelete int, @AddUserId varchar(50), @AddTime datetime, @OperationUserId varchar(50), @OperationTime datetime,
+    @DelUserId varchar(50), @DelTime datetime
+AS
+BEGIN
+    UPDATE Tb_Eq_PlanDetail_Inspection SET
+        PlanId = @PlanId, EquipmentId = @EquipmentId, InspectionStandardId = @InspectionStandardId,
+        InspectionStandardDetailId = @InspectionStandardDetailId, InspectionContent = @InspectionContent,
+        InputType = @InputType, CheckType = @CheckType, NumType = @NumType,
+        IsInspectionRegistration = @IsInspectionRegistration, IsControl = @IsControl, Remark = @Remark, Sort = @Sort,
+        IsDelete = @IsDelete, AddUserId = @AddUserId, AddTime = @AddTime, OperationUserId = @OperationUserId,
+        OperationTime = @OperationTime, DelUserId = @DelUserId, DelTime = @DelTime
+    WHERE DetailId = @DetailId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Delete
+    @DetailId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_Eq_PlanDetail_Inspection WHERE DetailId = @DetailId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_GetModel
+    @DetailId varchar(50)
+AS
+BEGIN
+    SELECT
+        DetailId, PlanId, EquipmentId, InspectionStandardId, InspectionStandardDetailId, InspectionContent,
+        InputType, CheckType, NumType, IsInspectionRegistration, IsControl, Remark, Sort, IsDelete, AddUserId,
+        AddTime, OperationUserId, OperationTime, DelUserId, DelTime
+    FROM Tb_Eq_PlanDetail_Inspection WHERE DetailId = @DetailId;
+END
+GO
+CREATE TABLE Tb_Eq_PlanDetail_Inspection_Space (
+    DetailId varchar(36) NOT NULL PRIMARY KEY,
+    PlanId varchar(36) NULL,
+    SpaceId varchar(36) NULL,
+    InspectionStandardId varchar(36) NULL,
+    InspectionStandardDetailId varchar(36) NULL,
+    InspectionContent nvarchar(500) NULL,
+    InputType int NULL,
+    CheckType int NULL,
+    NumType nvarchar(500) NULL,
+    IsInspectionRegistration int NULL,
+    IsControl int NULL,
+    Remark nvarchar(500) NULL,
+    Sort int NULL,
+    IsDelete int NULL,
+    AddUserId varchar(50) NULL,
+    AddTime datetime NULL,
+    OperationUserId varchar(50) NULL,
+    OperationTime datetime NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Space_Exists
+    @DetailId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_Eq_PlanDetail_Inspection_Space WHERE DetailId = @DetailId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Space_ADD
+    @DetailId varchar(36), @PlanId varchar(36), @SpaceId varchar(36), @InspectionStandardId varchar(36),
+    @InspectionStandardDetailId varchar(36), @InspectionContent nvarchar(500), @InputType int, @CheckType int,
+    @NumType nvarchar(500), @IsInspectionRegistration int, @IsControl int, @Remark nvarchar(500), @Sort int,
+    @IsDelete int, @AddUserId varchar(50), @AddTime datetime, @OperationUserId varchar(50), @OperationTime datetime,
+    @DelUserId varchar(50), @DelTime datetime
+AS
+BEGIN
+    INSERT INTO Tb_Eq_PlanDetail_Inspection_Space (
+        DetailId, PlanId, SpaceId, InspectionStandardId, InspectionStandardDetailId, InspectionContent, InputType,
+        CheckType, NumType, IsInspectionRegistration, IsControl, Remark, Sort, IsDelete, AddUserId, AddTime,
+        OperationUserId, OperationTime, DelUserId, DelTime)
+    VALUES (
+        @DetailId, @PlanId, @SpaceId, @InspectionStandardId, @InspectionStandardDetailId, @InspectionContent,
+        @InputType, @CheckType, @NumType, @IsInspectionRegistration, @IsControl, @Remark, @Sort, @IsDelete,
+        @AddUserId, @AddTime, @OperationUserId, @OperationTime, @DelUserId, @DelTime);
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Space_Update
+    @DetailId varchar(36), @PlanId varchar(36), @SpaceId varchar(36), @InspectionStandardId varchar(36),
+    @InspectionStandardDetailId varchar(36), @InspectionContent nvarchar(500), @InputType int, @CheckType int,
+    @NumType nvarchar(500), @IsInspectionRegistration int, @IsControl int, @Remark nvarchar(500), @Sort int,
+    @IsDelete int, @AddUserId varchar(50), @AddTime datetime, @OperationUserId varchar(50), @OperationTime datetime,
+    @DelUserId varchar(50), @DelTime datetime
+AS
+BEGIN
+    UPDATE Tb_Eq_PlanDetail_Inspection_Space SET
+        PlanId = @PlanId, SpaceId = @SpaceId, InspectionStandardId = @InspectionStandardId,
+        InspectionStandardDetailId = @InspectionStandardDetailId, InspectionContent = @InspectionContent,
+        InputType = @InputType, CheckType = @CheckType, NumType = @NumType,
+        IsInspectionRegistration = @IsInspectionRegistration, IsControl = @IsControl, Remark = @Remark, Sort = @Sort,
+        IsDelete = @IsDelete, AddUserId = @AddUserId, AddTime = @AddTime, OperationUserId = @OperationUserId,
+        OperationTime = @OperationTime, DelUserId = @DelUserId, DelTime = @DelTime
+    WHERE DetailId = @DetailId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Space_Delete
+    @DetailId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_Eq_PlanDetail_Inspection_Space WHERE DetailId = @DetailId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_PlanDetail_Inspection_Space_GetModel
+    @DetailId varchar(50)
+AS
+BEGIN
+    SELECT
+        DetailId, PlanId, SpaceId, InspectionStandardId, InspectionStandardDetailId, InspectionContent, InputType,
+        CheckType, NumType, IsInspectionRegistration, IsControl, Remark, Sort, IsDelete, AddUserId, AddTime,
+        OperationUserId, OperationTime, DelUserId, DelTime
+    FROM Tb_Eq_PlanDetail_Inspection_Space WHERE DetailId = @DetailId;
+END
+GO
+CREATE TABLE Tb_Eq_Plan_Inspection (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    CommId int NULL,
+    Sort int NULL,
+    PlanName nvarchar(200) NULL,
+    SystemId nvarchar(380) NULL,
+    SpaceId varchar(36) NULL,
+    Content nvarchar(3999) NULL,
+    TaskRoleCode nvarchar(1000) NULL,
+    TaskUserCode nvarchar(1000) NULL,
+    IsEntrust int NULL,
+    SpaceIsScan int NULL,
+    EquipmentIsPhotograph int NULL,
+    ProblemEquipmentIsPhotograph int NULL,
+    ReportRoleCode nvarchar(1000) NULL,
+    ReportUserCode nvarchar(1000) NULL,
+    OverdueRoleCode nvarchar(1000) NULL,
+    OverdueUserCode nvarchar(1000) NULL,
+    Frequency nvarchar(50) NULL,
+    WorkTime varchar(200) NULL,
+    WorkWeek varchar(100) NULL,
+    WorkMonth varchar(100) NULL,
+    RatedHours decimal(18,2) NULL,
+    Performance decimal(18,2) NULL,
+    GeneratingType int NULL,
+    IsFireControl int NULL,
+    IsEnable int NULL,
+    Remark nvarchar(500) NULL,
+    IsAuditing int NULL,
+    NextTime datetime NULL,
+    IsDelete int NULL,
+    AddUserId varchar(50) NULL,
+    AddTime datetime NULL,
+    OperationUserId varchar(50) NULL,
+    OperationTime datetime NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL,
+    TaskRoleName nvarchar(4000) NULL,
+    TaskUserName nvarchar(4000) NULL,
+    ReportRoleName nvarchar(4000) NULL,
+    ReportUserName nvarchar(4000) NULL,
+    OverdueRoleName nvarchar(4000) NULL,
+    OverdueUserName nvarchar(4000) NULL,
+    InspectionType varchar(36) NULL,
+    EquipmentIsScan int NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Inspection_Exists
+    @Id varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_Eq_Plan_Inspection WHERE Id = @Id;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Inspection_ADD
+    @Id varchar(36), @CommId int, @Sort int, @PlanName nvarchar(200), @SystemId nvarchar(380), @SpaceId varchar(36),
+    @Content nvarchar(3999), @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @IsEntrust int,
+    @SpaceIsScan int, @EquipmentIsPhotograph int, @ProblemEquipmentIsPhotograph int, @ReportRoleCode nvarchar(1000),
+    @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000), @OverdueUserCode nvarchar(1000),
+    @Frequency nvarchar(50), @WorkTime varchar(200), @WorkWeek varchar(100), @WorkMonth varchar(100),
+    @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int, @IsFireControl int, @IsEnable int,
+    @Remark nvarchar(500), @IsAuditing int, @NextTime datetime, @IsDelete int, @AddUserId varchar(50),
+    @AddTime datetime, @OperationUserId varchar(50), @OperationTime datetime, @DelUserId varchar(50),
+    @DelTime datetime, @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000), @ReportRoleName nvarchar(4000),
+    @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000), @OverdueUserName nvarchar(4000),
+    @InspectionType varchar(36), @EquipmentIsScan int
+AS
+BEGIN
+    INSERT INTO Tb_Eq_Plan_Inspection (
+        Id, CommId, Sort, PlanName, SystemId, SpaceId, Content, TaskRoleCode, TaskUserCode, IsEntrust, SpaceIsScan,
+        EquipmentIsPhotograph, ProblemEquipmentIsPhotograph, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, Frequency, WorkTime, WorkWeek, WorkMonth, RatedHours, Performance, GeneratingType,
+        IsFireControl, IsEnable, Remark, IsAuditing, NextTime, IsDelete, AddUserId, AddTime, OperationUserId,
+        OperationTime, DelUserId, DelTime, TaskRoleName, TaskUserName, ReportRoleName, ReportUserName,
+        OverdueRoleName, OverdueUserName, InspectionType, EquipmentIsScan)
+    VALUES (
+        @Id, @CommId, @Sort, @PlanName, @SystemId, @SpaceId, @Content, @TaskRoleCode, @TaskUserCode, @IsEntrust,
+        @SpaceIsScan, @EquipmentIsPhotograph, @ProblemEquipmentIsPhotograph, @ReportRoleCode, @ReportUserCode,
+        @OverdueRoleCode, @OverdueUserCode, @Frequency, @WorkTime, @WorkWeek, @WorkMonth, @RatedHours, @Performance,
+        @GeneratingType, @IsFireControl, @IsEnable, @Remark, @IsAuditing, @NextTime, @IsDelete, @AddUserId, @AddTime,
+        @OperationUserId, @OperationTime, @DelUserId, @DelTime, @TaskRoleName, @TaskUserName, @ReportRoleName,
+        @ReportUserName, @OverdueRoleName, @OverdueUserName, @InspectionType, @EquipmentIsScan);
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Inspection_Update
+    @Id varchar(36), @CommId int, @Sort int, @PlanName nvarchar(200), @SystemId nvarchar(380), @SpaceId varchar(36),
+    @Content nvarchar(3999), @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @IsEntrust int,
+    @SpaceIsScan int, @EquipmentIsPhotograph int, @ProblemEquipmentIsPhotograph int, @ReportRoleCode nvarchar(1000),
+    @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000), @OverdueUserCode nvarchar(1000),
+    @Frequency nvarchar(50), @WorkTime varchar(200), @WorkWeek varchar(100), @WorkMonth varchar(100),
+    @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int, @IsFireControl int, @IsEnable int,
+    @Remark nvarchar(500), @IsAuditing int, @NextTime datetime, @IsDelete int, @AddUserId varchar(50),
+    @AddTime datetime, @OperationUserId varchar(50), @OperationTime datetime, @DelUserId varchar(50),
+    @DelTime datetime, @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000), @ReportRoleName nvarchar(4000),
+    @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000), @OverdueUserName nvarchar(4000),
+    @InspectionType varchar(36), @EquipmentIsScan int
+AS
+BEGIN
+    UPDATE Tb_Eq_Plan_Inspection SET
+        CommId = @CommId, Sort = @Sort, PlanName = @PlanName, SystemId = @SystemId, SpaceId = @SpaceId,
+        Content = @Content, TaskRoleCode = @TaskRoleCode, TaskUserCode = @TaskUserCode, IsEntrust = @IsEntrust,
+        SpaceIsScan = @SpaceIsScan, EquipmentIsPhotograph = @EquipmentIsPhotograph,
+        ProblemEquipmentIsPhotograph = @ProblemEquipmentIsPhotograph, ReportRoleCode = @ReportRoleCode,
+        ReportUserCode = @ReportUserCode, OverdueRoleCode = @OverdueRoleCode, OverdueUserCode = @OverdueUserCode,
+        Frequency = @Frequency, WorkTime = @WorkTime, WorkWeek = @WorkWeek, WorkMonth = @WorkMonth,
+        RatedHours = @RatedHours, Performance = @Performance, GeneratingType = @GeneratingType,
+        IsFireControl = @IsFireControl, IsEnable = @IsEnable, Remark = @Remark, IsAuditing = @IsAuditing,
+        NextTime = @NextTime, IsDelete = @IsDelete, AddUserId = @AddUserId, AddTime = @AddTime,
+        OperationUserId = @OperationUserId, OperationTime = @OperationTime, DelUserId = @DelUserId,
+        DelTime = @DelTime, TaskRoleName = @TaskRoleName, TaskUserName = @TaskUserName,
+        ReportRoleName = @ReportRoleName, ReportUserName = @ReportUserName, OverdueRoleName = @OverdueRoleName,
+        OverdueUserName = @OverdueUserName, InspectionType = @InspectionType, EquipmentIsScan = @EquipmentIsScan
+    WHERE Id = @Id;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Inspection_Delete
+    @Id varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_Eq_Plan_Inspection WHERE Id = @Id;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Inspection_GetModel
+    @Id varchar(50)
+AS
+BEGIN
+    SELECT
+        Id, CommId, Sort, PlanName, SystemId, SpaceId, Content, TaskRoleCode, TaskUserCode, IsEntrust, SpaceIsScan,
+        EquipmentIsPhotograph, ProblemEquipmentIsPhotograph, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, Frequency, WorkTime, WorkWeek, WorkMonth, RatedHours, Performance, GeneratingType,
+        IsFireControl, IsEnable, Remark, IsAuditing, NextTime, IsDelete, AddUserId, AddTime, OperationUserId,
+        OperationTime, DelUserId, DelTime, TaskRoleName, TaskUserName, ReportRoleName, ReportUserName,
+        OverdueRoleName, OverdueUserName, InspectionType, EquipmentIsScan
+    FROM Tb_Eq_Plan_Inspection WHERE Id = @Id;
+END
+GO
+CREATE TABLE Tb_Eq_Plan_Maintenance (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    CommId int NULL,
+    Sort int NULL,
+    PlanName nvarchar(200) NULL,
+    SystemId nvarchar(380) NULL,
+    SpaceId varchar(36) NULL,
+    Content nvarchar(3999) NULL,
+    TaskRoleCode nvarchar(1000) NULL,
+    TaskUserCode nvarchar(1000) NULL,
+    IsEntrust int NULL,
+    SpaceIsScan int NULL,
+    EquipmentIsPhotograph int NULL,
+    ProblemEquipmentIsPhotograph int NULL,
+    ReportRoleCode nvarchar(1000) NULL,
+    ReportUserCode nvarchar(1000) NULL,
+    OverdueRoleCode nvarchar(1000) NULL,
+    OverdueUserCode nvarchar(1000) NULL,
+    Frequency nvarchar(50) NULL,
+    WorkTime varchar(200) NULL,
+    WorkWeek varchar(100) NULL,
+    WorkMonth varchar(100) NULL,
+    RatedHours decimal(18,2) NULL,
+    Performance decimal(18,2) NULL,
+    GeneratingType int NULL,
+    IsEnable int NULL,
+    Remark nvarchar(500) NULL,
+    IsAuditing int NULL,
+    NextTime datetime NULL,
+    IsDelete int NULL,
+    AddUserId varchar(50) NULL,
+    AddTime datetime NULL,
+    OperationUserId varchar(50) NULL,
+    OperationTime datetime NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL,
+    TaskRoleName nvarchar(4000) NULL,
+    TaskUserName nvarchar(4000) NULL,
+    ReportRoleName nvarchar(4000) NULL,
+    ReportUserName nvarchar(4000) NULL,
+    OverdueRoleName nvarchar(4000) NULL,
+    OverdueUserName nvarchar(4000) NULL,
+    CheckRoleCode nvarchar(1000) NULL,
+    CheckUserCode nvarchar(1000) NULL,
+    CheckRoleName nvarchar(4000) NULL,
+    CheckUserName nvarchar(4000) NULL,
+    MaintenanceType varchar(36) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Maintenance_Exists
+    @Id varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_Eq_Plan_Maintenance WHERE Id = @Id;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Maintenance_ADD
+    @Id varchar(36), @CommId int, @Sort int, @PlanName nvarchar(200), @SystemId nvarchar(380), @SpaceId varchar(36),
+    @Content nvarchar(3999), @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @IsEntrust int,
+    @SpaceIsScan int, @EquipmentIsPhotograph int, @ProblemEquipmentIsPhotograph int, @ReportRoleCode nvarchar(1000),
+    @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000), @OverdueUserCode nvarchar(1000),
+    @Frequency nvarchar(50), @WorkTime varchar(200), @WorkWeek varchar(100), @WorkMonth varchar(100),
+    @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int, @IsEnable int, @Remark nvarchar(500),
+    @IsAuditing int, @NextTime datetime, @IsDelete int, @AddUserId varchar(50), @AddTime datetime,
+    @OperationUserId varchar(50), @OperationTime datetime, @DelUserId varchar(50), @DelTime datetime,
+    @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000), @ReportRoleName nvarchar(4000),
+    @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000), @OverdueUserName nvarchar(4000),
+    @CheckRoleCode nvarchar(1000), @CheckUserCode nvarchar(1000), @CheckRoleName nvarchar(4000),
+    @CheckUserName nvarchar(4000), @MaintenanceType varchar(36)
+AS
+BEGIN
+    INSERT INTO Tb_Eq_Plan_Maintenance (
+        Id, CommId, Sort, PlanName, SystemId, SpaceId, Content, TaskRoleCode, TaskUserCode, IsEntrust, SpaceIsScan,
+        EquipmentIsPhotograph, ProblemEquipmentIsPhotograph, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, Frequency, WorkTime, WorkWeek, WorkMonth, RatedHours, Performance, GeneratingType, IsEnable,
+        Remark, IsAuditing, NextTime, IsDelete, AddUserId, AddTime, OperationUserId, OperationTime, DelUserId,
+        DelTime, TaskRoleName, TaskUserName, ReportRoleName, ReportUserName, OverdueRoleName, OverdueUserName,
+        CheckRoleCode, CheckUserCode, CheckRoleName, CheckUserName, MaintenanceType)
+    VALUES (
+        @Id, @CommId, @Sort, @PlanName, @SystemId, @SpaceId, @Content, @TaskRoleCode, @TaskUserCode, @IsEntrust,
+        @SpaceIsScan, @EquipmentIsPhotograph, @ProblemEquipmentIsPhotograph, @ReportRoleCode, @ReportUserCode,
+        @OverdueRoleCode, @OverdueUserCode, @Frequency, @WorkTime, @WorkWeek, @WorkMonth, @RatedHours, @Performance,
+        @GeneratingType, @IsEnable, @Remark, @IsAuditing, @NextTime, @IsDelete, @AddUserId, @AddTime,
+        @OperationUserId, @OperationTime, @DelUserId, @DelTime, @TaskRoleName, @TaskUserName, @ReportRoleName,
+        @ReportUserName, @OverdueRoleName, @OverdueUserName, @CheckRoleCode, @CheckUserCode, @CheckRoleName,
+        @CheckUserName, @MaintenanceType);
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Maintenance_Update
+    @Id varchar(36), @CommId int, @Sort int, @PlanName nvarchar(200), @SystemId nvarchar(380), @SpaceId varchar(36),
+    @Content nvarchar(3999), @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @IsEntrust int,
+    @SpaceIsScan int, @EquipmentIsPhotograph int, @ProblemEquipmentIsPhotograph int, @ReportRoleCode nvarchar(1000),
+    @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000), @OverdueUserCode nvarchar(1000),
+    @Frequency nvarchar(50), @WorkTime varchar(200), @WorkWeek varchar(100), @WorkMonth varchar(100),
+    @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int, @IsEnable int, @Remark nvarchar(500),
+    @IsAuditing int, @NextTime datetime, @IsDelete int, @AddUserId varchar(50), @AddTime datetime,
+    @OperationUserId varchar(50), @OperationTime datetime, @DelUserId varchar(50), @DelTime datetime,
+    @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000), @ReportRoleName nvarchar(4000),
+    @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000), @OverdueUserName nvarchar(4000),
+    @CheckRoleCode nvarchar(1000), @CheckUserCode nvarchar(1000), @CheckRoleName nvarchar(4000),
+    @CheckUserName nvarchar(4000), @MaintenanceType varchar(36)
+AS
+BEGIN
+    UPDATE Tb_Eq_Plan_Maintenance SET
+        CommId = @CommId, Sort = @Sort, PlanName = @PlanName, SystemId = @SystemId, SpaceId = @SpaceId,
+        Content = @Content, TaskRoleCode = @TaskRoleCode, TaskUserCode = @TaskUserCode, IsEntrust = @IsEntrust,
+        SpaceIsScan = @SpaceIsScan, EquipmentIsPhotograph = @EquipmentIsPhotograph,
+        ProblemEquipmentIsPhotograph = @ProblemEquipmentIsPhotograph, ReportRoleCode = @ReportRoleCode,
+        ReportUserCode = @ReportUserCode, OverdueRoleCode = @OverdueRoleCode, OverdueUserCode = @OverdueUserCode,
+        Frequency = @Frequency, WorkTime = @WorkTime, WorkWeek = @WorkWeek, WorkMonth = @WorkMonth,
+        RatedHours = @RatedHours, Performance = @Performance, GeneratingType = @GeneratingType, IsEnable = @IsEnable,
+        Remark = @Remark, IsAuditing = @IsAuditing, NextTime = @NextTime, IsDelete = @IsDelete,
+        AddUserId = @AddUserId, AddTime = @AddTime, OperationUserId = @OperationUserId,
+        OperationTime = @OperationTime, DelUserId = @DelUserId, DelTime = @DelTime, TaskRoleName = @TaskRoleName,
+        TaskUserName = @TaskUserName, ReportRoleName = @ReportRoleName, ReportUserName = @ReportUserName,
+        OverdueRoleName = @OverdueRoleName, OverdueUserName = @OverdueUserName, CheckRoleCode = @CheckRoleCode,
+        CheckUserCode = @CheckUserCode, CheckRoleName = @CheckRoleName, CheckUserName = @CheckUserName,
+        MaintenanceType = @MaintenanceType
+    WHERE Id = @Id;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Maintenance_Delete
+    @Id varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_Eq_Plan_Maintenance WHERE Id = @Id;
+END
+GO
+CREATE PROCEDURE Proc_Tb_Eq_Plan_Maintenance_GetModel
+    @Id varchar(50)
+AS
+BEGIN
+    SELECT
+        Id, CommId, Sort, PlanName, SystemId, SpaceId, Content, TaskRoleCode, TaskUserCode, IsEntrust, SpaceIsScan,
+        EquipmentIsPhotograph, ProblemEquipmentIsPhotograph, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, Frequency, WorkTime, WorkWeek, WorkMonth, RatedHours, Performance, GeneratingType, IsEnable,
+        Remark, IsAuditing, NextTime, IsDelete, AddUserId, AddTime, OperationUserId, OperationTime, DelUserId,
+        DelTime, TaskRoleName, TaskUserName, ReportRoleName, ReportUserName, OverdueRoleName, OverdueUserName,
+        CheckRoleCode, CheckUserCode, CheckRoleName, CheckUserName, MaintenanceType
+    FROM Tb_Eq_Plan_Maintenance WHERE Id = @Id;
+END
+GO
+-- Tb_Eq_Rank: the DAL selects * and deletes by RankId, the only column it names.
+CREATE TABLE Tb_Eq_Rank (
+    RankId varchar(36) NOT NULL PRIMARY KEY
+);
+GO
+CREATE TABLE Tb_CP_Task (
+    TaskId varchar(36) NOT NULL PRIMARY KEY,
+    TaskProduceId varchar(36) NULL,
+    TaskNO nvarchar(50) NULL,
+    PlanId varchar(36) NULL,
+    CommId nvarchar(50) NULL,
+    LevelId varchar(36) NULL,
+    TaskRoleCode nvarchar(200) NULL,
+    FrequencyTitle nvarchar(200) NULL,
+    BeginTime datetime NULL,
+    EndTime datetime NULL,
+    PointNum int NULL,
+    MustCheckPointNum int NULL,
+    OtherPointPercentage float NULL,
+    DidBeginTime datetime NULL,
+    DidEndTime datetime NULL,
+    DidAllPointNum int NULL,
+    DidMustCheckPointNum int NULL,
+    DidOtherPointPercentage float NULL,
+    RectificationNum int NULL,
+    RectificationCompleteNum int NULL,
+    RectificationAccepNum int NULL,
+    PlanState int NULL,
+    IsOverDue int NULL,
+    IsClose int NULL,
+    CloseUserCode nvarchar(50) NULL,
+    CloseTime datetime NULL,
+    CloseReason nvarchar(500) NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL,
+    IsDelete int NULL,
+    HistoryTaskRoleCode nvarchar(200) NULL,
+    HistoryBeginTime datetime NULL,
+    HistoryEndTime datetime NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CP_Task_Exists
+    @TaskId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CP_Task WHERE TaskId = @TaskId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Task_ADD
+    @TaskId varchar(36), @TaskProduceId varchar(36), @TaskNO nvarchar(50), @PlanId varchar(36), @CommId nvarchar(50),
+    @LevelId varchar(36), @TaskRoleCode nvarchar(200), @FrequencyTitle nvarchar(200), @BeginTime datetime,
+    @EndTime datetime, @PointNum int, @MustCheckPointNum int, @OtherPointPercentage float, @DidBeginTime datetime,
+    @DidEndTime datetime, @DidAllPointNum int, @DidMustCheckPointNum int, @DidOtherPointPercentage float,
+    @RectificationNum int, @RectificationCompleteNum int, @RectificationAccepNum int, @PlanState int, @IsOverDue int,
+    @IsClose int, @CloseUserCode nvarchar(50), @CloseTime datetime, @CloseReason nvarchar(500),
+    @DelUserId varchar(50), @DelTime datetime, @IsDelete int, @HistoryTaskRoleCode nvarchar(200),
+    @HistoryBeginTime datetime, @HistoryEndTime datetime
+AS
+BEGIN
+    INSERT INTO Tb_CP_Task (
+        TaskId, TaskProduceId, TaskNO, PlanId, CommId, LevelId, TaskRoleCode, FrequencyTitle, BeginTime, EndTime,
+        PointNum, MustCheckPointNum, OtherPointPercentage, DidBeginTime, DidEndTime, DidAllPointNum,
+        DidMustCheckPointNum, DidOtherPointPercentage, RectificationNum, RectificationCompleteNum,
+        RectificationAccepNum, PlanState, IsOverDue, IsClose, CloseUserCode, CloseTime, CloseReason, DelUserId,
+        DelTime, IsDelete, HistoryTaskRoleCode, HistoryBeginTime, HistoryEndTime)
+    VALUES (
+        @TaskId, @TaskProduceId, @TaskNO, @PlanId, @CommId, @LevelId, @TaskRoleCode, @FrequencyTitle, @BeginTime,
+        @EndTime, @PointNum, @MustCheckPointNum, @OtherPointPercentage, @DidBeginTime, @DidEndTime, @DidAllPointNum,
+        @DidMustCheckPointNum, @DidOtherPointPercentage, @RectificationNum, @RectificationCompleteNum,
+        @RectificationAccepNum, @PlanState, @IsOverDue, @IsClose, @CloseUserCode, @CloseTime, @CloseReason,
+        @DelUserId, @DelTime, @IsDelete, @HistoryTaskRoleCode, @HistoryBeginTime, @HistoryEndTime);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Task_Update
+    @TaskId varchar(36), @TaskProduceId varchar(36), @TaskNO nvarchar(50), @PlanId varchar(36), @CommId nvarchar(50),
+    @LevelId varchar(36), @TaskRoleCode nvarchar(200), @FrequencyTitle nvarchar(200), @BeginTime datetime,
+    @EndTime datetime, @PointNum int, @MustCheckPointNum int, @OtherPointPercentage float, @DidBeginTime datetime,
+    @DidEndTime datetime, @DidAllPointNum int, @DidMustCheckPointNum int, @DidOtherPointPercentage float,
+    @RectificationNum int, @RectificationCompleteNum int, @RectificationAccepNum int, @PlanState int, @IsOverDue int,
+    @IsClose int, @CloseUserCode nvarchar(50), @CloseTime datetime, @CloseReason nvarchar(500),
+    @DelUserId varchar(50), @DelTime datetime, @IsDelete int, @HistoryTaskRoleCode nvarchar(200),
+    @HistoryBeginTime datetime, @HistoryEndTime datetime
+AS
+BEGIN
+    UPDATE Tb_CP_Task SET
+        TaskProduceId = @TaskProduceId, TaskNO = @TaskNO, PlanId = @PlanId, CommId = @CommId, LevelId = @LevelId,
+        TaskRoleCode = @TaskRoleCode, FrequencyTitle = @FrequencyTitle, BeginTime = @BeginTime, EndTime = @EndTime,
+        PointNum = @PointNum, MustCheckPointNum = @MustCheckPointNum, OtherPointPercentage = @OtherPointPercentage,
+        DidBeginTime = @DidBeginTime, DidEndTime = @DidEndTime, DidAllPointNum = @DidAllPointNum,
+        DidMustCheckPointNum = @DidMustCheckPointNum, DidOtherPointPercentage = @DidOtherPointPercentage,
+        RectificationNum = @RectificationNum, RectificationCompleteNum = @RectificationCompleteNum,
+        RectificationAccepNum = @RectificationAccepNum, PlanState = @PlanState, IsOverDue = @IsOverDue,
+        IsClose = @IsClose, CloseUserCode = @CloseUserCode, CloseTime = @CloseTime, CloseReason = @CloseReason,
+        DelUserId = @DelUserId, DelTime = @DelTime, IsDelete = @IsDelete, HistoryTaskRoleCode = @HistoryTaskRoleCode,
+        HistoryBeginTime = @HistoryBeginTime, HistoryEndTime = @HistoryEndTime
+    WHERE TaskId = @TaskId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Task_Delete
+    @TaskId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CP_Task WHERE TaskId = @TaskId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Task_GetModel
+    @TaskId varchar(50)
+AS
+BEGIN
+    SELECT
+        TaskId, TaskProduceId, TaskNO, PlanId, CommId, LevelId, TaskRoleCode, FrequencyTitle, BeginTime, EndTime,
+        PointNum, MustCheckPointNum, OtherPointPercentage, DidBeginTime, DidEndTime, DidAllPointNum,
+        DidMustCheckPointNum, DidOtherPointPercentage, RectificationNum, RectificationCompleteNum,
+        RectificationAccepNum, PlanState, IsOverDue, IsClose, CloseUserCode, CloseTime, CloseReason, DelUserId,
+        DelTime, IsDelete, HistoryTaskRoleCode, HistoryBeginTime, HistoryEndTime
+    FROM Tb_CP_Task WHERE TaskId = @TaskId;
+END
+GO
+CREATE TABLE Tb_CP_Plan_Ambient (
+    PlanId varchar(36) NOT NULL PRIMARY KEY,
+    CommId nvarchar(50) NULL,
+    LevelId varchar(36) NULL,
+    TypeId varchar(36) NULL,
+    TaskRoleCode nvarchar(1000) NULL,
+    TaskUserCode nvarchar(1000) NULL,
+    WorkTime varchar(200) NULL,
+    WorkWeek varchar(100) NULL,
+    WorkMonth varchar(100) NULL,
+    PlanName nvarchar(100) NULL,
+    FrequencyTitle nvarchar(50) NULL,
+    PointNum int NULL,
+    MustCheckPointNum int NULL,
+    OtherPointPercentage float NULL,
+    IsAuditing int NULL,
+    AddUserCode varchar(50) NULL,
+    AddTime datetime NULL,
+    DelUserCode varchar(50) NULL,
+    DelTime datetime NULL,
+    IsDelete int NULL,
+    IsEnable int NULL,
+    IsEntrust int NULL,
+    TaskPointIsScan int NULL,
+    TaskPointIsPhotograph int NULL,
+    ProblemPointIsPhotograph int NULL,
+    ProblemPointIsIncident int NULL,
+    ReportRoleCode nvarchar(1000) NULL,
+    ReportUserCode nvarchar(1000) NULL,
+    OverdueRoleCode nvarchar(1000) NULL,
+    OverdueUserCode nvarchar(1000) NULL,
+    RatedHours decimal(18,2) NULL,
+    Performance decimal(18,2) NULL,
+    GeneratingType int NULL,
+    Remark nvarchar(1000) NULL,
+    NextTime datetime NULL,
+    TaskRoleName nvarchar(4000) NULL,
+    TaskUserName nvarchar(4000) NULL,
+    ReportRoleName nvarchar(4000) NULL,
+    ReportUserName nvarchar(4000) NULL,
+    OverdueRoleName nvarchar(4000) NULL,
+    OverdueUserName nvarchar(4000) NULL,
+    AuditingRemark nvarchar(3999) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Ambient_Exists
+    @PlanId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CP_Plan_Ambient WHERE PlanId = @PlanId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Ambient_ADD
+    @PlanId varchar(36), @CommId nvarchar(50), @LevelId varchar(36), @TypeId varchar(36),
+    @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @WorkTime varchar(200), @WorkWeek varchar(100),
+    @WorkMonth varchar(100), @PlanName nvarchar(100), @FrequencyTitle nvarchar(50), @PointNum int,
+    @MustCheckPointNum int, @OtherPointPercentage float, @IsAuditing int, @AddUserCode varchar(50),
+    @AddTime datetime, @DelUserCode varchar(50), @DelTime datetime, @IsDelete int, @IsEnable int, @IsEntrust int,
+    @TaskPointIsScan int, @TaskPointIsPhotograph int, @ProblemPointIsPhotograph int, @ProblemPointIsIncident int,
+    @ReportRoleCode nvarchar(1000), @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000),
+    @OverdueUserCode nvarchar(1000), @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int,
+    @Remark nvarchar(1000), @NextTime datetime, @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000),
+    @ReportRoleName nvarchar(4000), @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000),
+    @OverdueUserName nvarchar(4000), @AuditingRemark nvarchar(3999)
+AS
+BEGIN
+    INSERT INTO Tb_CP_Plan_Ambient (
+        PlanId, CommId, LevelId, TypeId, TaskRoleCode, TaskUserCode, WorkTime, WorkWeek, WorkMonth, PlanName,
+        FrequencyTitle, PointNum, MustCheckPointNum, OtherPointPercentage, IsAuditing, AddUserCode, AddTime,
+        DelUserCode, DelTime, IsDelete, IsEnable, IsEntrust, TaskPointIsScan, TaskPointIsPhotograph,
+        ProblemPointIsPhotograph, ProblemPointIsIncident, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, RatedHours, Performance, GeneratingType, Remark, NextTime, TaskRoleName, TaskUserName,
+        ReportRoleName, ReportUserName, OverdueRoleName, OverdueUserName, AuditingRemark)
+    VALUES (
+        @PlanId, @CommId, @LevelId, @TypeId, @TaskRoleCode, @TaskUserCode, @WorkTime, @WorkWeek, @WorkMonth,
+        @PlanName, @FrequencyTitle, @PointNum, @MustCheckPointNum, @OtherPointPercentage, @IsAuditing, @AddUserCode,
+        @AddTime, @DelUserCode, @DelTime, @IsDelete, @IsEnable, @IsEntrust, @TaskPointIsScan, @TaskPointIsPhotograph,
+        @ProblemPointIsPhotograph, @ProblemPointIsIncident, @ReportRoleCode, @ReportUserCode, @OverdueRoleCode,
+        @OverdueUserCode, @RatedHours, @Performance, @GeneratingType, @Remark, @NextTime, @TaskRoleName,
+        @TaskUserName, @ReportRoleName, @ReportUserName, @OverdueRoleName, @OverdueUserName, @AuditingRemark);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Ambient_Update
+    @PlanId varchar(36), @CommId nvarchar(50), @LevelId varchar(36), @TypeId varchar(36),
+    @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @WorkTime varchar(200), @WorkWeek varchar(100),
+    @WorkMonth varchar(100), @PlanName nvarchar(100), @FrequencyTitle nvarchar(50), @PointNum int,
+    @MustCheckPointNum int, @OtherPointPercentage float, @IsAuditing int, @AddUserCode varchar(50),
+    @AddTime datetime, @DelUserCode varchar(50), @DelTime datetime, @IsDelete int, @IsEnable int, @IsEntrust int,
+    @TaskPointIsScan int, @TaskPointIsPhotograph int, @ProblemPointIsPhotograph int, @ProblemPointIsIncident int,
+    @ReportRoleCode nvarchar(1000), @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000),
+    @OverdueUserCode nvarchar(1000), @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int,
+    @Remark nvarchar(1000), @NextTime datetime, @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000),
+    @ReportRoleName nvarchar(4000), @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000),
+    @OverdueUserName nvarchar(4000), @AuditingRemark nvarchar(3999)
+AS
+BEGIN
+    UPDATE Tb_CP_Plan_Ambient SET
+        CommId = @CommId, LevelId = @LevelId, TypeId = @TypeId, TaskRoleCode = @TaskRoleCode,
+        TaskUserCode = @TaskUserCode, WorkTime = @WorkTime, WorkWeek = @WorkWeek, WorkMonth = @WorkMonth,
+        PlanName = @PlanName, FrequencyTitle = @FrequencyTitle, PointNum = @PointNum,
+        MustCheckPointNum = @MustCheckPointNum, OtherPointPercentage = @OtherPointPercentage,
+        IsAuditing = @IsAuditing, AddUserCode = @AddUserCode, AddTime = @AddTime, DelUserCode = @DelUserCode,
+        DelTime = @DelTime, IsDelete = @IsDelete, IsEnable = @IsEnable, IsEntrust = @IsEntrust,
+        TaskPointIsScan = @TaskPointIsScan, TaskPointIsPhotograph = @TaskPointIsPhotograph,
+        ProblemPointIsPhotograph = @ProblemPointIsPhotograph, ProblemPointIsIncident = @ProblemPointIsIncident,
+        ReportRoleCode = @ReportRoleCode, ReportUserCode = @ReportUserCode, OverdueRoleCode = @OverdueRoleCode,
+        OverdueUserCode = @OverdueUserCode, RatedHours = @RatedHours, Performance = @Performance,
+        GeneratingType = @GeneratingType, Remark = @Remark, NextTime = @NextTime, TaskRoleName = @TaskRoleName,
+        TaskUserName = @TaskUserName, ReportRoleName = @ReportRoleName, ReportUserName = @ReportUserName,
+        OverdueRoleName = @OverdueRoleName, OverdueUserName = @OverdueUserName, AuditingRemark = @AuditingRemark
+    WHERE PlanId = @PlanId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Ambient_Delete
+    @PlanId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CP_Plan_Ambient WHERE PlanId = @PlanId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Ambient_GetModel
+    @PlanId varchar(50)
+AS
+BEGIN
+    SELECT
+        PlanId, CommId, LevelId, TypeId, TaskRoleCode, TaskUserCode, WorkTime, WorkWeek, WorkMonth, PlanName,
+        FrequencyTitle, PointNum, MustCheckPointNum, OtherPointPercentage, IsAuditing, AddUserCode, AddTime,
+        DelUserCode, DelTime, IsDelete, IsEnable, IsEntrust, TaskPointIsScan, TaskPointIsPhotograph,
+        ProblemPointIsPhotograph, ProblemPointIsIncident, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, RatedHours, Performance, GeneratingType, Remark, NextTime, TaskRoleName, TaskUserName,
+        ReportRoleName, ReportUserName, OverdueRoleName, OverdueUserName, AuditingRemark
+    FROM Tb_CP_Plan_Ambient WHERE PlanId = @PlanId;
+END
+GO
+CREATE TABLE Tb_CP_Plan_Patrol (
+    PlanId varchar(36) NOT NULL PRIMARY KEY,
+    CommId nvarchar(50) NULL,
+    LevelId varchar(36) NULL,
+    TypeId varchar(36) NULL,
+    TaskRoleCode nvarchar(1000) NULL,
+    TaskUserCode nvarchar(1000) NULL,
+    WorkTime varchar(200) NULL,
+    WorkWeek varchar(100) NULL,
+    WorkMonth varchar(100) NULL,
+    PlanName nvarchar(100) NULL,
+    FrequencyTitle nvarchar(50) NULL,
+    PointNum int NULL,
+    MustCheckPointNum int NULL,
+    OtherPointPercentage float NULL,
+    IsAuditing int NULL,
+    AddUserCode varchar(50) NULL,
+    AddTime datetime NULL,
+    DelUserCode varchar(50) NULL,
+    DelTime datetime NULL,
+    IsDelete int NULL,
+    IsEnable int NULL,
+    IsEntrust int NULL,
+    TaskPointIsScan int NULL,
+    TaskPointIsPhotograph int NULL,
+    ProblemPointIsPhotograph int NULL,
+    ProblemPointIsIncident int NULL,
+    ReportRoleCode nvarchar(1000) NULL,
+    ReportUserCode nvarchar(1000) NULL,
+    OverdueRoleCode nvarchar(1000) NULL,
+    OverdueUserCode nvarchar(1000) NULL,
+    RatedHours decimal(18,2) NULL,
+    Performance decimal(18,2) NULL,
+    GeneratingType int NULL,
+    Remark nvarchar(1000) NULL,
+    NextTime datetime NULL,
+    RoomState varchar(500) NULL,
+    IsMustCheck int NULL,
+    CheckType int NULL,
+    DListRange int NULL,
+    DualListValue varchar(8000) NULL,
+    TaskRoleName nvarchar(4000) NULL,
+    TaskUserName nvarchar(4000) NULL,
+    ReportRoleName nvarchar(4000) NULL,
+    ReportUserName nvarchar(4000) NULL,
+    OverdueRoleName nvarchar(4000) NULL,
+    OverdueUserName nvarchar(4000) NULL,
+    AuditingRemark nvarchar(3999) NULL
+);
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Patrol_Exists
+    @PlanId varchar(50)
+AS
+BEGIN
+    DECLARE @Count int;
+    SELECT @Count = COUNT(1) FROM Tb_CP_Plan_Patrol WHERE PlanId = @PlanId;
+    RETURN @Count;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Patrol_ADD
+    @PlanId varchar(36), @CommId nvarchar(50), @LevelId varchar(36), @TypeId varchar(36),
+    @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @WorkTime varchar(200), @WorkWeek varchar(100),
+    @WorkMonth varchar(100), @PlanName nvarchar(100), @FrequencyTitle nvarchar(50), @PointNum int,
+    @MustCheckPointNum int, @OtherPointPercentage float, @IsAuditing int, @AddUserCode varchar(50),
+    @AddTime datetime, @DelUserCode varchar(50), @DelTime datetime, @IsDelete int, @IsEnable int, @IsEntrust int,
+    @TaskPointIsScan int, @TaskPointIsPhotograph int, @ProblemPointIsPhotograph int, @ProblemPointIsIncident int,
+    @ReportRoleCode nvarchar(1000), @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000),
+    @OverdueUserCode nvarchar(1000), @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int,
+    @Remark nvarchar(1000), @NextTime datetime, @RoomState varchar(500), @IsMustCheck int, @CheckType int,
+    @DListRange int, @DualListValue varchar(8000), @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000),
+    @ReportRoleName nvarchar(4000), @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000),
+    @OverdueUserName nvarchar(4000), @AuditingRemark nvarchar(3999)
+AS
+BEGIN
+    INSERT INTO Tb_CP_Plan_Patrol (
+        PlanId, CommId, LevelId, TypeId, TaskRoleCode, TaskUserCode, WorkTime, WorkWeek, WorkMonth, PlanName,
+        FrequencyTitle, PointNum, MustCheckPointNum, OtherPointPercentage, IsAuditing, AddUserCode, AddTime,
+        DelUserCode, DelTime, IsDelete, IsEnable, IsEntrust, TaskPointIsScan, TaskPointIsPhotograph,
+        ProblemPointIsPhotograph, ProblemPointIsIncident, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, RatedHours, Performance, GeneratingType, Remark, NextTime, RoomState, IsMustCheck,
+        CheckType, DListRange, DualListValue, TaskRoleName, TaskUserName, ReportRoleName, ReportUserName,
+        OverdueRoleName, OverdueUserName, AuditingRemark)
+    VALUES (
+        @PlanId, @CommId, @LevelId, @TypeId, @TaskRoleCode, @TaskUserCode, @WorkTime, @WorkWeek, @WorkMonth,
+        @PlanName, @FrequencyTitle, @PointNum, @MustCheckPointNum, @OtherPointPercentage, @IsAuditing, @AddUserCode,
+        @AddTime, @DelUserCode, @DelTime, @IsDelete, @IsEnable, @IsEntrust, @TaskPointIsScan, @TaskPointIsPhotograph,
+        @ProblemPointIsPhotograph, @ProblemPointIsIncident, @ReportRoleCode, @ReportUserCode, @OverdueRoleCode,
+        @OverdueUserCode, @RatedHours, @Performance, @GeneratingType, @Remark, @NextTime, @RoomState, @IsMustCheck,
+        @CheckType, @DListRange, @DualListValue, @TaskRoleName, @TaskUserName, @ReportRoleName, @ReportUserName,
+        @OverdueRoleName, @OverdueUserName, @AuditingRemark);
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Patrol_Update
+    @PlanId varchar(36), @CommId nvarchar(50), @LevelId varchar(36), @TypeId varchar(36),
+    @TaskRoleCode nvarchar(1000), @TaskUserCode nvarchar(1000), @WorkTime varchar(200), @WorkWeek varchar(100),
+    @WorkMonth varchar(100), @PlanName nvarchar(100), @FrequencyTitle nvarchar(50), @PointNum int,
+    @MustCheckPointNum int, @OtherPointPercentage float, @IsAuditing int, @AddUserCode varchar(50),
+    @AddTime datetime, @DelUserCode varchar(50), @DelTime datetime, @IsDelete int, @IsEnable int, @IsEntrust int,
+    @TaskPointIsScan int, @TaskPointIsPhotograph int, @ProblemPointIsPhotograph int, @ProblemPointIsIncident int,
+    @ReportRoleCode nvarchar(1000), @ReportUserCode nvarchar(1000), @OverdueRoleCode nvarchar(1000),
+    @OverdueUserCode nvarchar(1000), @RatedHours decimal(18,2), @Performance decimal(18,2), @GeneratingType int,
+    @Remark nvarchar(1000), @NextTime datetime, @RoomState varchar(500), @IsMustCheck int, @CheckType int,
+    @DListRange int, @DualListValue varchar(8000), @TaskRoleName nvarchar(4000), @TaskUserName nvarchar(4000),
+    @ReportRoleName nvarchar(4000), @ReportUserName nvarchar(4000), @OverdueRoleName nvarchar(4000),
+    @OverdueUserName nvarchar(4000), @AuditingRemark nvarchar(3999)
+AS
+BEGIN
+    UPDATE Tb_CP_Plan_Patrol SET
+        CommId = @CommId, LevelId = @LevelId, TypeId = @TypeId, TaskRoleCode = @TaskRoleCode,
+        TaskUserCode = @TaskUserCode, WorkTime = @WorkTime, WorkWeek = @WorkWeek, WorkMonth = @WorkMonth,
+        PlanName = @PlanName, FrequencyTitle = @FrequencyTitle, PointNum = @PointNum,
+        MustCheckPointNum = @MustCheckPointNum, OtherPointPercentage = @OtherPointPercentage,
+        IsAuditing = @IsAuditing, AddUserCode = @AddUserCode, AddTime = @AddTime, DelUserCode = @DelUserCode,
+        DelTime = @DelTime, IsDelete = @IsDelete, IsEnable = @IsEnable, IsEntrust = @IsEntrust,
+        TaskPointIsScan = @TaskPointIsScan, TaskPointIsPhotograph = @TaskPointIsPhotograph,
+        ProblemPointIsPhotograph = @ProblemPointIsPhotograph, ProblemPointIsIncident = @ProblemPointIsIncident,
+        ReportRoleCode = @ReportRoleCode, ReportUserCode = @ReportUserCode, OverdueRoleCode = @OverdueRoleCode,
+        OverdueUserCode = @OverdueUserCode, RatedHours = @RatedHours, Performance = @Performance,
+        GeneratingType = @GeneratingType, Remark = @Remark, NextTime = @NextTime, RoomState = @RoomState,
+        IsMustCheck = @IsMustCheck, CheckType = @CheckType, DListRange = @DListRange, DualListValue = @DualListValue,
+        TaskRoleName = @TaskRoleName, TaskUserName = @TaskUserName, ReportRoleName = @ReportRoleName,
+        ReportUserName = @ReportUserName, OverdueRoleName = @OverdueRoleName, OverdueUserName = @OverdueUserName,
+        AuditingRemark = @AuditingRemark
+    WHERE PlanId = @PlanId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Patrol_Delete
+    @PlanId varchar(50)
+AS
+BEGIN
+    DELETE FROM Tb_CP_Plan_Patrol WHERE PlanId = @PlanId;
+END
+GO
+CREATE PROCEDURE Proc_Tb_CP_Plan_Patrol_GetModel
+    @PlanId varchar(50)
+AS
+BEGIN
+    SELECT
+        PlanId, CommId, LevelId, TypeId, TaskRoleCode, TaskUserCode, WorkTime, WorkWeek, WorkMonth, PlanName,
+        FrequencyTitle, PointNum, MustCheckPointNum, OtherPointPercentage, IsAuditing, AddUserCode, AddTime,
+        DelUserCode, DelTime, IsDelete, IsEnable, IsEntrust, TaskPointIsScan, TaskPointIsPhotograph,
+        ProblemPointIsPhotograph, ProblemPointIsIncident, ReportRoleCode, ReportUserCode, OverdueRoleCode,
+        OverdueUserCode, RatedHours, Performance, GeneratingType, Remark, NextTime, RoomState, IsMustCheck,
+        CheckType, DListRange, DualListValue, TaskRoleName, TaskUserName, ReportRoleName, ReportUserName,
+        OverdueRoleName, OverdueUserName, AuditingRemark
+    FROM Tb_CP_Plan_Patrol WHERE PlanId = @PlanId;
+END
+GO
+-- Tb_CP_TaskPoint: only listed; its columns come from the DAL's SELECT list.
+CREATE TABLE Tb_CP_TaskPoint (
+    TaskPointId varchar(36) NOT NULL PRIMARY KEY,
+    CommId nvarchar(50) NULL,
+    TaskId varchar(36) NULL,
+    PointId varchar(36) NULL,
+    IsMustCheck int NULL,
+    Sort int NULL,
+    DidTime datetime NULL,
+    DidUserCode nvarchar(50) NULL,
+    RectificationNum int NULL,
+    PointState int NULL,
+    DelUserId varchar(50) NULL,
+    DelTime datetime NULL,
+    IsDelete int NULL
+);
+GO
+-- Qm, Role: only listed; their columns come from the DAL's SELECT lists.
+CREATE TABLE Tb_Qm_TaskParameterSetting (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    IsPointByPointScanning int NULL,
+    IsDelete int NULL,
+    FullMarks decimal(18,2) NULL,
+    TimeLimit int NULL,
+    SettingMode int NULL
+);
+GO
+CREATE TABLE Tb_Qm_TaskPoint (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    TaskId varchar(36) NULL,
+    PointIds nvarchar(4000) NULL,
+    Pictures nvarchar(4000) NULL,
+    AddPId nvarchar(50) NULL,
+    AddTime datetime NULL,
+    Remark nvarchar(500) NULL,
+    IsDelete int NULL
+);
+GO
+CREATE TABLE Tb_Qm_TaskProduce (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    AddTimeBegin datetime NULL,
+    AddTimeEnd datetime NULL,
+    AddPId nvarchar(50) NULL,
+    BeginTime datetime NULL,
+    EndTime datetime NULL,
+    TaskNum int NULL,
+    IsDelete int NULL
+);
+GO
+CREATE TABLE Tb_Sys_DepartmentRolePlan (
+    Id varchar(36) NOT NULL PRIMARY KEY,
+    RoleCode nvarchar(50) NULL,
+    DepCode nvarchar(100) NULL
+);
+GO

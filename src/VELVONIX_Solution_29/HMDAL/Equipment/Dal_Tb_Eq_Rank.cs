@@ -21,6 +21,10 @@ namespace ELBELIA.DAL.Eq
 		/// </summary>
 		public void Delete(string RankId)
 		{
+			SqlParameter[] parameters = {
+					new SqlParameter("@RankId", SqlDbType.VarChar,50)			};
+			parameters[0].Value = RankId;
+			new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql("delete from Tb_Eq_Rank where RankId=@RankId",parameters);
 		}
 		/// <summary>
 		/// 获得数据列表
