@@ -14,6 +14,26 @@ namespace ELBELIA.DAL.Tests
         private static Tb_Plan_PlanListDetail Detail(string id, string planId, int sort, string name, int isDelete = 0) =>
             new Tb_Plan_PlanListDetail { DetailId = id, PlanId = planId, Sort = sort, PlanName = name, IsDelete = isDelete };
 
+        private delegate DataSet PagedList(out int pageCount, out int counts, string condition, int pageIndex, int pageSize, string sortField, int sort);
+
+        /// <summary>Two rows, one a page: page 2 holds the last row ascending and the first row descending.</summary>
+        private static void AssertSecondPage(PagedList list, string condition, string sortField, string key, string ascending, string descending)
+        {
+            DataSet page = list(out int pageCount, out int counts, condition, 2, 1, sortField, 0);
+            Assert.Equal(2, pageCount);
+            Assert.Equal(2, counts);
+            Assert.Equal(new[] { ascending }, Values(page, key));
+            Assert.Equal(new[] { descending }, Values(list(out _, out _, condition, 2, 1, sortField, 1), key));
+        }
+
+        private static void AssertDeleted(Action<string> delete, Func<string, bool> exists, Func<string, object> getModel, string gone, string kept)
+        {
+            delete(gone);
+            Assert.False(exists(gone));
+            Assert.Null(getModel(gone));
+            Assert.True(exists(kept));
+        }
+
         [Fact]
         public void PlanListDetail_KeepsAndReadsRecords()
         {
@@ -45,17 +65,9 @@ namespace ELBELIA.DAL.Tests
             Assert.Equal(new[] { "PL-Det-2" }, Values(dal.GetList("PlanId = 'PL-Det-P' and Sort = 1"), "DetailId"));
             Assert.Equal(new[] { "PL-Det-1" }, Values(dal.GetList(1, "PlanId = 'PL-Det-P'", "Sort desc"), "DetailId"));
 
-            DataSet page = dal.GetList(out int pageCount, out int counts, " and PlanId = 'PL-Det-P'", 2, 1, "Sort", 0);
-            Assert.Equal(2, pageCount);
-            Assert.Equal(2, counts);
-            Assert.Equal(new[] { "PL-Det-1" }, Values(page, "DetailId"));
-            page = dal.GetList(out pageCount, out counts, " and PlanId = 'PL-Det-P'", 2, 1, "Sort", 1);
-            Assert.Equal(new[] { "PL-Det-2" }, Values(page, "DetailId"));
+            AssertSecondPage(dal.GetList, " and PlanId = 'PL-Det-P'", "Sort", "DetailId", "PL-Det-1", "PL-Det-2");
 
-            dal.Delete("PL-Det-1");
-            Assert.False(dal.Exists("PL-Det-1"));
-            Assert.Null(dal.GetModel("PL-Det-1"));
-            Assert.True(dal.Exists("PL-Det-2"));
+            AssertDeleted(dal.Delete, dal.Exists, dal.GetModel, "PL-Det-1", "PL-Det-2");
         }
 
         [Fact]
@@ -134,17 +146,9 @@ namespace ELBELIA.DAL.Tests
             Assert.Equal(new[] { "PL-AdjD-2" }, Values(dal.GetList("AdjustmentID = 'PL-AdjD-A' and Sort = 2"), "AdjustmentDetailID"));
             Assert.Equal(new[] { "PL-AdjD-2" }, Values(dal.GetList(1, "AdjustmentID = 'PL-AdjD-A'", "Sort desc"), "AdjustmentDetailID"));
 
-            DataSet page = dal.GetList(out int pageCount, out int counts, " and AdjustmentID = 'PL-AdjD-A'", 2, 1, "Sort", 0);
-            Assert.Equal(2, pageCount);
-            Assert.Equal(2, counts);
-            Assert.Equal(new[] { "PL-AdjD-2" }, Values(page, "AdjustmentDetailID"));
-            page = dal.GetList(out pageCount, out counts, " and AdjustmentID = 'PL-AdjD-A'", 2, 1, "Sort", 1);
-            Assert.Equal(new[] { "PL-AdjD-1" }, Values(page, "AdjustmentDetailID"));
+            AssertSecondPage(dal.GetList, " and AdjustmentID = 'PL-AdjD-A'", "Sort", "AdjustmentDetailID", "PL-AdjD-2", "PL-AdjD-1");
 
-            dal.Delete("PL-AdjD-1");
-            Assert.False(dal.Exists("PL-AdjD-1"));
-            Assert.Null(dal.GetModel("PL-AdjD-1"));
-            Assert.True(dal.Exists("PL-AdjD-2"));
+            AssertDeleted(dal.Delete, dal.Exists, dal.GetModel, "PL-AdjD-1", "PL-AdjD-2");
         }
 
         [Fact]
@@ -174,17 +178,9 @@ namespace ELBELIA.DAL.Tests
             Assert.Equal(new[] { "PL-Adj-1" }, Values(dal.GetList("PlanID = 'PL-Adj-P' and AuditingState = '已通过'"), "AdjustmentID"));
             Assert.Equal(new[] { "PL-Adj-2" }, Values(dal.GetList(1, "PlanID = 'PL-Adj-P'", "InputTime desc"), "AdjustmentID"));
 
-            DataSet page = dal.GetList(out int pageCount, out int counts, " and PlanID = 'PL-Adj-P'", 2, 1, "InputTime", 0);
-            Assert.Equal(2, pageCount);
-            Assert.Equal(2, counts);
-            Assert.Equal(new[] { "PL-Adj-2" }, Values(page, "AdjustmentID"));
-            page = dal.GetList(out pageCount, out counts, " and PlanID = 'PL-Adj-P'", 2, 1, "InputTime", 1);
-            Assert.Equal(new[] { "PL-Adj-1" }, Values(page, "AdjustmentID"));
+            AssertSecondPage(dal.GetList, " and PlanID = 'PL-Adj-P'", "InputTime", "AdjustmentID", "PL-Adj-2", "PL-Adj-1");
 
-            dal.Delete("PL-Adj-1");
-            Assert.False(dal.Exists("PL-Adj-1"));
-            Assert.Null(dal.GetModel("PL-Adj-1"));
-            Assert.True(dal.Exists("PL-Adj-2"));
+            AssertDeleted(dal.Delete, dal.Exists, dal.GetModel, "PL-Adj-1", "PL-Adj-2");
         }
 
         [Fact]
@@ -215,17 +211,9 @@ namespace ELBELIA.DAL.Tests
             Assert.Equal(new[] { "PL-IsL-2" }, Values(dal.GetList("PlanYear = 'PL-IsL-2024' and PlanNum > 5"), "IssueId"));
             Assert.Equal(new[] { "PL-IsL-1" }, Values(dal.GetList(1, "PlanYear = 'PL-IsL-2024'", "PlanStartTime desc"), "IssueId"));
 
-            DataSet page = dal.GetList(out int pageCount, out int counts, " and PlanYear = 'PL-IsL-2024'", 2, 1, "PlanNum", 0);
-            Assert.Equal(2, pageCount);
-            Assert.Equal(2, counts);
-            Assert.Equal(new[] { "PL-IsL-2" }, Values(page, "IssueId"));
-            page = dal.GetList(out pageCount, out counts, " and PlanYear = 'PL-IsL-2024'", 2, 1, "PlanNum", 1);
-            Assert.Equal(new[] { "PL-IsL-1" }, Values(page, "IssueId"));
+            AssertSecondPage(dal.GetList, " and PlanYear = 'PL-IsL-2024'", "PlanNum", "IssueId", "PL-IsL-2", "PL-IsL-1");
 
-            dal.Delete("PL-IsL-1");
-            Assert.False(dal.Exists("PL-IsL-1"));
-            Assert.Null(dal.GetModel("PL-IsL-1"));
-            Assert.True(dal.Exists("PL-IsL-2"));
+            AssertDeleted(dal.Delete, dal.Exists, dal.GetModel, "PL-IsL-1", "PL-IsL-2");
         }
 
         [Fact]
@@ -254,17 +242,9 @@ namespace ELBELIA.DAL.Tests
             Assert.Equal(new[] { "PL-IsD-1" }, Values(dal.GetList("IssueId = 'PL-IsD-I' and IsClose = '是'"), "DetailId"));
             Assert.Equal(new[] { "PL-IsD-2" }, Values(dal.GetList(1, "IssueId = 'PL-IsD-I'", "Sort desc"), "DetailId"));
 
-            DataSet page = dal.GetList(out int pageCount, out int counts, " and IssueId = 'PL-IsD-I'", 2, 1, "Sort", 0);
-            Assert.Equal(2, pageCount);
-            Assert.Equal(2, counts);
-            Assert.Equal(new[] { "PL-IsD-2" }, Values(page, "DetailId"));
-            page = dal.GetList(out pageCount, out counts, " and IssueId = 'PL-IsD-I'", 2, 1, "Sort", 1);
-            Assert.Equal(new[] { "PL-IsD-1" }, Values(page, "DetailId"));
+            AssertSecondPage(dal.GetList, " and IssueId = 'PL-IsD-I'", "Sort", "DetailId", "PL-IsD-2", "PL-IsD-1");
 
-            dal.Delete("PL-IsD-1");
-            Assert.False(dal.Exists("PL-IsD-1"));
-            Assert.Null(dal.GetModel("PL-IsD-1"));
-            Assert.True(dal.Exists("PL-IsD-2"));
+            AssertDeleted(dal.Delete, dal.Exists, dal.GetModel, "PL-IsD-1", "PL-IsD-2");
         }
 
         [Fact]
@@ -293,17 +273,9 @@ namespace ELBELIA.DAL.Tests
             Assert.Equal(new[] { "PL-Chg-2" }, Values(dal.GetList("PlanId = 'PL-Chg-P' and ChangeType = 'cost'"), "ChangeId"));
             Assert.Equal(new[] { "PL-Chg-2" }, Values(dal.GetList(1, "PlanId = 'PL-Chg-P'", "AddTime desc"), "ChangeId"));
 
-            DataSet page = dal.GetList(out int pageCount, out int counts, " and PlanId = 'PL-Chg-P'", 2, 1, "AddTime", 0);
-            Assert.Equal(2, pageCount);
-            Assert.Equal(2, counts);
-            Assert.Equal(new[] { "PL-Chg-2" }, Values(page, "ChangeId"));
-            page = dal.GetList(out pageCount, out counts, " and PlanId = 'PL-Chg-P'", 2, 1, "AddTime", 1);
-            Assert.Equal(new[] { "PL-Chg-1" }, Values(page, "ChangeId"));
+            AssertSecondPage(dal.GetList, " and PlanId = 'PL-Chg-P'", "AddTime", "ChangeId", "PL-Chg-2", "PL-Chg-1");
 
-            dal.Delete("PL-Chg-1");
-            Assert.False(dal.Exists("PL-Chg-1"));
-            Assert.Null(dal.GetModel("PL-Chg-1"));
-            Assert.True(dal.Exists("PL-Chg-2"));
+            AssertDeleted(dal.Delete, dal.Exists, dal.GetModel, "PL-Chg-1", "PL-Chg-2");
         }
 
         [Fact]
