@@ -30,7 +30,7 @@ namespace ELBELIA.DAL.HSPR
 
             string sp_name = "Proc_Tb_SealRegistration_History_Exists";
             object obj = DbHelperSQL.RunProcedure(sp_name, parameters, out result);
-            if (result == 1)
+            if ((int)obj == 1)
             {
                 return true;
             }
