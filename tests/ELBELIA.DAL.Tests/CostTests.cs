@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using ELBELIA.DAL.Budget;
 using ELBELIA.DAL.Cost;
 using ELBELIA.DAL.License;
-using ELBELIA.DBUtility;
 using ELBELIA.Model.Cost;
 using ELBELIA.Model.License;
 using Xunit;
@@ -13,11 +12,6 @@ namespace ELBELIA.DAL.Tests
 {
     public class CostTests : IClassFixture<DatabaseFixture>
     {
-        private static void Insert(string sql, params SqlParameter[] parameters)
-        {
-            new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql(sql, parameters);
-        }
-
         [Fact]
         public void BorrowManager_KeepsAndReadsRecords()
         {
@@ -270,7 +264,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void Plan_ListsRows()
         {
-            Insert("INSERT INTO Tb_CM_Plan (PlanId, PlanNo, PlanMonth, PayMoney, Statue, IsDelete) VALUES "
+            Exec("INSERT INTO Tb_CM_Plan (PlanId, PlanNo, PlanMonth, PayMoney, Statue, IsDelete) VALUES "
                 + "('CM-Plan-1', N'计划一', '2024-03-01', 100.5, N'已提交', 0), ('CM-Plan-2', N'计划二', '2024-04-01', 20, N'草稿', 0), "
                 + "('CM-Plan-3', N'计划三', '2024-05-01', 300, N'已提交', 0)");
             var dal = new Dal_Tb_CM_Plan();
@@ -286,7 +280,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void Supplier_ListsRows()
         {
-            Insert("INSERT INTO Tb_CM_Supplier (SId, SupplierName, SupplierNo, Status, PartnerBeginTime, IsDelete) VALUES "
+            Exec("INSERT INTO Tb_CM_Supplier (SId, SupplierName, SupplierNo, Status, PartnerBeginTime, IsDelete) VALUES "
                 + "(@a, N'湘江建材', 'S-2', N'合作中', @d, 0), ('CM-Sup-2', N'Lake Steel', 'S-1', N'合作中', @d, 0), ('CM-Sup-3', N'旧供应商', 'S-3', N'停用', @d, 1)",
                 new SqlParameter("@a", "CM-Sup-1"), new SqlParameter("@d", new DateTime(2024, 1, 15)));
             var dal = new Dal_Tb_CM_Supplier();
@@ -301,7 +295,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void SupplierReview_ListsRows()
         {
-            Insert("INSERT INTO Tb_CM_SupplierReview (SrId, SId, PartnerLevel, PartnerEvaluate, PartnerBeginTime, IsDelete) VALUES "
+            Exec("INSERT INTO Tb_CM_SupplierReview (SrId, SId, PartnerLevel, PartnerEvaluate, PartnerBeginTime, IsDelete) VALUES "
                 + "('CM-SupRev-1', 'CM-Sup-R', N'A级', N'供货及时', '2023-01-01', 0), ('CM-SupRev-2', 'CM-Sup-R', N'B级', N'质量一般', '2024-01-01', 0), "
                 + "('CM-SupRev-3', 'CM-Sup-Q', N'A级', N'Good', '2022-01-01', 0)");
             var dal = new Dal_Tb_CM_SupplierReview();
@@ -316,7 +310,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void SupplierToComm_ListsRows()
         {
-            Insert("INSERT INTO Tb_CM_SupplierToComm (ScId, SId, CommId, IsDelete) VALUES "
+            Exec("INSERT INTO Tb_CM_SupplierToComm (ScId, SId, CommId, IsDelete) VALUES "
                 + "('CM-SupComm-1', 'CM-Sup-C', '1002', 0), ('CM-SupComm-2', 'CM-Sup-C', '1001', 0), ('CM-SupComm-3', 'CM-Sup-D', '1001', 0)");
             var dal = new Dal_Tb_CM_SupplierToComm();
 
@@ -329,7 +323,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void Dictionary_ListsRows()
         {
-            Insert("INSERT INTO Tb_CM_Dictionary (Id, DType, Name, Code, Sort, IsDelete) VALUES "
+            Exec("INSERT INTO Tb_CM_Dictionary (Id, DType, Name, Code, Sort, IsDelete) VALUES "
                 + "('CM-Dict-1', N'付款方式', N'转账', 'ZZ', 2, 0), ('CM-Dict-2', N'付款方式', N'现金', 'XJ', 1, 0), ('CM-Dict-3', N'费用类型', N'差旅', 'CL', 1, 0)");
             var dal = new Dal_Tb_CM_Dictionary();
 
@@ -342,7 +336,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void BudgetChange_ListsRows()
         {
-            Insert("INSERT INTO Tb_Budget_Change (ChangeID, ChangeNO, BudgetYear, ChangeType, ChangeDate, AuditingState, IsDelete) VALUES "
+            Exec("INSERT INTO Tb_Budget_Change (ChangeID, ChangeNO, BudgetYear, ChangeType, ChangeDate, AuditingState, IsDelete) VALUES "
                 + "('BG-Change-1', N'BG001', 2024, N'追加', @d1, 1, 0), ('BG-Change-2', N'BG002', 2025, N'调减', @d2, 0, 0), ('BG-Change-3', N'BG003', 2025, N'追加', @d3, 1, 0)",
                 new SqlParameter("@d1", new DateTime(2024, 2, 1)), new SqlParameter("@d2", new DateTime(2025, 3, 1)), new SqlParameter("@d3", new DateTime(2025, 4, 1)));
             var dal = new Dal_Tb_Budget_Change();

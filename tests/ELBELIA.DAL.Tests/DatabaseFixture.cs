@@ -1,4 +1,5 @@
 using System.Data;
+using System.Data.SqlClient;
 using ELBELIA.DBUtility;
 using SqlServerStandIn;
 
@@ -20,6 +21,12 @@ namespace ELBELIA.DAL.Tests
         }
 
         public string ConnectionString => PubConstant.PrivateConnectionString;
+
+        /// <summary>Runs a statement on the test database, as a caller of DbHelperSQLP would.</summary>
+        public static void Exec(string sql, params SqlParameter[] parameters)
+        {
+            new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql(sql, parameters);
+        }
 
         /// <summary>The values of one column of the first table, as text, in the order the rows came.</summary>
         public static string[] Values(DataSet ds, string column)

@@ -4,7 +4,6 @@ using ELBELIA.DAL.Cp;
 using ELBELIA.DAL.Eq;
 using ELBELIA.DAL.Qm;
 using ELBELIA.DAL.Role;
-using ELBELIA.DBUtility;
 using ELBELIA.Model.Cp;
 using ELBELIA.Model.Eq;
 using Xunit;
@@ -14,11 +13,6 @@ namespace ELBELIA.DAL.Tests
 {
     public class EquipmentTests : IClassFixture<DatabaseFixture>
     {
-        private static void Exec(string sql, params SqlParameter[] parameters)
-        {
-            new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql(sql, parameters);
-        }
-
         private static object First(DataSet ds, string column) => ds.Tables[0].Rows[0][column];
 
         [Fact]

@@ -9,10 +9,8 @@ namespace ELBELIA.DAL.Tests
 {
     public class HsprTests : IClassFixture<DatabaseFixture>
     {
-        private static void Sql(string sql) => new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql(sql);
-
         private static void BasicInfo(int commId, string organCode, string propertyArea) =>
-            Sql($"INSERT INTO Tb_HSPR_BasicInfo (CommID, OrganCode, PropertyArea, NCSystemAccount, NCSystemNumber, IsDelete) VALUES ({commId}, '{organCode}', N'{propertyArea}', 'ACC-{commId}', 'NC-{commId}', 0)");
+            Exec($"INSERT INTO Tb_HSPR_BasicInfo (CommID, OrganCode, PropertyArea, NCSystemAccount, NCSystemNumber, IsDelete) VALUES ({commId}, '{organCode}', N'{propertyArea}', 'ACC-{commId}', 'NC-{commId}', 0)");
 
         [Fact]
         public void PlanInfo_KeepsAndReadsRecords()
@@ -87,10 +85,10 @@ namespace ELBELIA.DAL.Tests
         public void LettersInfo_KeepsAndReadsRecords()
         {
             BasicInfo(9103, "HS-Org-Let", "西南片区");
-            Sql("INSERT INTO Tb_HSPR_Community (CommID, CommName) VALUES (9103, N'翠湖花园')");
-            Sql("INSERT INTO Tb_Sys_Organ (OrganCode, OrganName) VALUES ('HS-Org-Let', N'成都分公司')");
-            Sql("INSERT INTO Tb_HSPR_Room (RoomID, RoomName, RoomSign) VALUES (910301, N'一栋101', 'A-101')");
-            Sql("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (910301, N'王五')");
+            Exec("INSERT INTO Tb_HSPR_Community (CommID, CommName) VALUES (9103, N'翠湖花园')");
+            Exec("INSERT INTO Tb_Sys_Organ (OrganCode, OrganName) VALUES ('HS-Org-Let', N'成都分公司')");
+            Exec("INSERT INTO Tb_HSPR_Room (RoomID, RoomName, RoomSign) VALUES (910301, N'一栋101', 'A-101')");
+            Exec("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (910301, N'王五')");
             var dal = new Dal_Tb_HSPR_LettersInfo();
             Assert.Equal(1, dal.Add(new Tb_HSPR_LettersInfo { LettersID = "HS-Let-1", CommID = 9103, OrganCode = "HS-Org-Let", CustID = 910301, RoomID = 910301, LetterType = "催缴函", LetterTime = new DateTime(2024, 5, 6, 10, 0, 0), Contents = "请于月底前缴清物业费", Amounts = 1580.25m }));
             Assert.Equal(1, dal.Add(new Tb_HSPR_LettersInfo { LettersID = "HS-Let-2", CommID = 9103, OrganCode = "HS-Org-Let", CustID = 910301, RoomID = 910301, LetterType = "Notice", LetterTime = new DateTime(2024, 6, 1), Amounts = 99m }));
@@ -204,7 +202,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void MarketingService_GetNc_ReadsCommunityNcAccount()
         {
-            Sql("INSERT INTO Tb_HSPR_BasicInfo (CommID, OrganCode, NCSystemAccount, NCSystemNumber) VALUES (9110, 'HS-Org-Nc', N'账套-华东', 'NC-0091')");
+            Exec("INSERT INTO Tb_HSPR_BasicInfo (CommID, OrganCode, NCSystemAccount, NCSystemNumber) VALUES (9110, 'HS-Org-Nc', N'账套-华东', 'NC-0091')");
             var dal = new Dal_Tb_HSPR_MarketingService();
 
             dal.GetNc("9110", "HS-Org-Nc", out string account, out string number);
@@ -330,10 +328,10 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void RefundFeesApply_ListsApplications()
         {
-            Sql("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (910801, N'孙八')");
-            Sql("INSERT INTO Tb_HSPR_Room (RoomID, RoomName, RoomSign) VALUES (910801, N'二栋202', 'B-202')");
-            Sql("INSERT INTO Tb_HSPR_RefundFeesApply (ID, RecNum, CommID, CustID, RoomID, RefundAmount, RefundReason, AuditingState, WorkStartDate, UserName) VALUES ('HS-Rfa-1', 'R-001', 9108, 910801, 910801, 260.50, N'多缴物业费', N'审核中', '2024-04-01', N'周九')");
-            Sql("INSERT INTO Tb_HSPR_RefundFeesApply (ID, RecNum, CommID, CustID, RoomID, RefundAmount, RefundReason, AuditingState, WorkStartDate) VALUES ('HS-Rfa-2', 'R-002', 9108, 910801, 910801, 80, 'Deposit', 'Done', '2024-04-02')");
+            Exec("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (910801, N'孙八')");
+            Exec("INSERT INTO Tb_HSPR_Room (RoomID, RoomName, RoomSign) VALUES (910801, N'二栋202', 'B-202')");
+            Exec("INSERT INTO Tb_HSPR_RefundFeesApply (ID, RecNum, CommID, CustID, RoomID, RefundAmount, RefundReason, AuditingState, WorkStartDate, UserName) VALUES ('HS-Rfa-1', 'R-001', 9108, 910801, 910801, 260.50, N'多缴物业费', N'审核中', '2024-04-01', N'周九')");
+            Exec("INSERT INTO Tb_HSPR_RefundFeesApply (ID, RecNum, CommID, CustID, RoomID, RefundAmount, RefundReason, AuditingState, WorkStartDate) VALUES ('HS-Rfa-2', 'R-002', 9108, 910801, 910801, 80, 'Deposit', 'Done', '2024-04-02')");
             var dal = new Dal_Tb_HSPR_RefundFeesApply();
 
             DataSet ds = dal.GetList("CommID = 9108 AND AuditingState = N'审核中'", PubConstant.PrivateConnectionString);
@@ -351,9 +349,9 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void RefundFeesApply_GetDetailList_ListsFeeLinesWithCustomerNames()
         {
-            Sql("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (910802, N'吴十')");
-            Sql("INSERT INTO Tb_HSPR_RefundFeesApplyDetail (ID, RFAID, CostName, FeeDueYearMonth, ChargeAmount, CustID, RoomID) VALUES ('HS-Rfd-1', 'HS-Rfa-D', N'物业管理费', '2024-03', 300.25, 910802, 910802)");
-            Sql("INSERT INTO Tb_HSPR_RefundFeesApplyDetail (ID, RFAID, CostName, FeeDueYearMonth, ChargeAmount, CustID, RoomID) VALUES ('HS-Rfd-2', 'HS-Rfa-D', 'Water', '2024-04', 45, 910802, 910802)");
+            Exec("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (910802, N'吴十')");
+            Exec("INSERT INTO Tb_HSPR_RefundFeesApplyDetail (ID, RFAID, CostName, FeeDueYearMonth, ChargeAmount, CustID, RoomID) VALUES ('HS-Rfd-1', 'HS-Rfa-D', N'物业管理费', '2024-03', 300.25, 910802, 910802)");
+            Exec("INSERT INTO Tb_HSPR_RefundFeesApplyDetail (ID, RFAID, CostName, FeeDueYearMonth, ChargeAmount, CustID, RoomID) VALUES ('HS-Rfd-2', 'HS-Rfa-D', 'Water', '2024-04', 45, 910802, 910802)");
 
             DataSet ds = new Dal_Tb_HSPR_RefundFeesApply().GetDetailList("a.RFAID = 'HS-Rfa-D' AND a.CustID = 910802", PubConstant.PrivateConnectionString);
             DataRow[] rows = ds.Tables[0].Rows.Cast<DataRow>().OrderBy(r => r["ID"]).ToArray();
@@ -366,8 +364,8 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void RefundFeesApply_GetAdjunct_ListsAttachments()
         {
-            Sql("INSERT INTO Tb_HSPR_RefundFeesAdjunct (ID, RFAID, AdjunctName) VALUES ('HS-Rfj-1', 'HS-Rfa-J', N'退费申请表.pdf')");
-            Sql("INSERT INTO Tb_HSPR_RefundFeesAdjunct (ID, RFAID, AdjunctName) VALUES ('HS-Rfj-2', 'HS-Rfa-J', 'receipt.jpg')");
+            Exec("INSERT INTO Tb_HSPR_RefundFeesAdjunct (ID, RFAID, AdjunctName) VALUES ('HS-Rfj-1', 'HS-Rfa-J', N'退费申请表.pdf')");
+            Exec("INSERT INTO Tb_HSPR_RefundFeesAdjunct (ID, RFAID, AdjunctName) VALUES ('HS-Rfj-2', 'HS-Rfa-J', 'receipt.jpg')");
 
             DataSet ds = new Dal_Tb_HSPR_RefundFeesApply().GetAdjunct("RFAID = 'HS-Rfa-J'", PubConstant.PrivateConnectionString);
             DataRow[] rows = ds.Tables[0].Rows.Cast<DataRow>().OrderBy(r => r["ID"]).ToArray();
@@ -378,8 +376,8 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void CustCard_ListsCustomers()
         {
-            Sql("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (911101, N'郑十一')");
-            Sql("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (911102, 'Smith')");
+            Exec("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (911101, N'郑十一')");
+            Exec("INSERT INTO Tb_HSPR_Customer (CustID, CustName) VALUES (911102, 'Smith')");
             var dal = new Dal_Tb_HSPR_CustCard();
 
             Assert.Equal(new[] { "郑十一" }, Values(dal.GetList("CustID = 911101"), "CustName"));
@@ -390,8 +388,8 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void CustVATSetting_ListsSettings()
         {
-            Sql("INSERT INTO Tb_HSPR_CustVATSetting (VATCode, VATCustID, VATName, VATNumber, VATAddLinkTel, VATBankAccoutNumber) VALUES ('HS-Vat-1', 911201, N'深圳市安居实业有限公司', '91440300MA5', N'深圳市南山区 0755-1234567', N'招商银行 6225')");
-            Sql("INSERT INTO Tb_HSPR_CustVATSetting (VATCode, VATCustID, VATName, VATNumber) VALUES ('HS-Vat-2', 911201, 'Acme Ltd', '91110000X')");
+            Exec("INSERT INTO Tb_HSPR_CustVATSetting (VATCode, VATCustID, VATName, VATNumber, VATAddLinkTel, VATBankAccoutNumber) VALUES ('HS-Vat-1', 911201, N'深圳市安居实业有限公司', '91440300MA5', N'深圳市南山区 0755-1234567', N'招商银行 6225')");
+            Exec("INSERT INTO Tb_HSPR_CustVATSetting (VATCode, VATCustID, VATName, VATNumber) VALUES ('HS-Vat-2', 911201, 'Acme Ltd', '91110000X')");
             var dal = new Dal_Tb_HSPR_CustVATSetting();
 
             DataRow row = dal.GetList("VATCode = 'HS-Vat-1'").Tables[0].Rows.Cast<DataRow>().Single();

@@ -1,6 +1,5 @@
 using System.Data;
 using ELBELIA.DAL.Plan;
-using ELBELIA.DBUtility;
 using ELBELIA.Model.Plan;
 using Xunit;
 using static ELBELIA.DAL.Tests.DatabaseFixture;
@@ -9,8 +8,6 @@ namespace ELBELIA.DAL.Tests
 {
     public class PlanTests : IClassFixture<DatabaseFixture>
     {
-        private static void Sql(string sql) => new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql(sql);
-
         private static Tb_Plan_PlanListDetail Detail(string id, string planId, int sort, string name, int isDelete = 0) =>
             new Tb_Plan_PlanListDetail { DetailId = id, PlanId = planId, Sort = sort, PlanName = name, IsDelete = isDelete };
 
@@ -79,9 +76,9 @@ namespace ELBELIA.DAL.Tests
             Tb_Plan_PlanListDetail other = Detail("PL-Upd-3", "PL-Upd-Q", 1, "Other plan");
             other.ImplementNum = 7;
             dal.Add(other);
-            Sql("INSERT INTO Tb_Plan_PlanImplement (ImpId, PlanId, DetailId) VALUES ('PL-Upd-I1', 'PL-Upd-P', 'PL-Upd-1'), " +
+            Exec("INSERT INTO Tb_Plan_PlanImplement (ImpId, PlanId, DetailId) VALUES ('PL-Upd-I1', 'PL-Upd-P', 'PL-Upd-1'), " +
                 "('PL-Upd-I2', 'PL-Upd-P', 'PL-Upd-1'), ('PL-Upd-I3', 'PL-Upd-Q', 'PL-Upd-3')");
-            Sql("INSERT INTO Tb_Plan_Evaluation (EvaId, PlanId, DetailId) VALUES ('PL-Upd-E1', 'PL-Upd-P', 'PL-Upd-1'), " +
+            Exec("INSERT INTO Tb_Plan_Evaluation (EvaId, PlanId, DetailId) VALUES ('PL-Upd-E1', 'PL-Upd-P', 'PL-Upd-1'), " +
                 "('PL-Upd-E2', 'PL-Upd-P', 'PL-Upd-2')");
 
             dal.UpdatePlanData("PL-Upd-P");
@@ -281,7 +278,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void PlanImplement_GetList_ListsImplementations()
         {
-            Sql("INSERT INTO Tb_Plan_PlanImplement (ImpId, PlanId, DetailId, PlanContent, Cost, AddTime, IsDelete) VALUES " +
+            Exec("INSERT INTO Tb_Plan_PlanImplement (ImpId, PlanId, DetailId, PlanContent, Cost, AddTime, IsDelete) VALUES " +
                 "('PL-Imp-1', 'PL-Imp-P', 'PL-Imp-D', N'清理排水沟', 150.5, '2024-03-03 09:00:00.000', 0), " +
                 "('PL-Imp-2', 'PL-Imp-P', 'PL-Imp-D', N'Paint rails', 80, '2024-03-01 09:00:00.000', 0), " +
                 "('PL-Imp-3', 'PL-Imp-P', 'PL-Imp-D', N'Old', 10, '2024-03-02 09:00:00.000', 1)");
@@ -297,8 +294,8 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void PlanImplement_GetEvaluationDetail_ListsTheEvaluationsImplementationsByAddTime()
         {
-            Sql("INSERT INTO Tb_Plan_PlanListDetail (DetailId, PlanId, PlanName) VALUES ('PL-EvD-D', 'PL-EvD-P', N'绿化养护')");
-            Sql("INSERT INTO Tb_Plan_PlanImplement (ImpId, PlanId, DetailId, EvaId, CheckDesc, AddTime) VALUES " +
+            Exec("INSERT INTO Tb_Plan_PlanListDetail (DetailId, PlanId, PlanName) VALUES ('PL-EvD-D', 'PL-EvD-P', N'绿化养护')");
+            Exec("INSERT INTO Tb_Plan_PlanImplement (ImpId, PlanId, DetailId, EvaId, CheckDesc, AddTime) VALUES " +
                 "('PL-EvD-1', 'PL-EvD-P', 'PL-EvD-D', 'PL-EvD-E', N'修剪完成', '2024-05-20 14:00:00.000'), " +
                 "('PL-EvD-2', 'PL-EvD-P', 'PL-EvD-D', 'PL-EvD-E', N'Watered', '2024-05-10 08:00:00.000'), " +
                 "('PL-EvD-3', 'PL-EvD-P', 'PL-EvD-D', 'PL-EvD-X', N'Other', '2024-05-01 08:00:00.000')");
@@ -313,7 +310,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void Dictionary_GetList_ListsEntries()
         {
-            Sql("INSERT INTO Tb_Plan_Dictionary (Id, DType, Name, Code, Sort, IsDelete) VALUES ('PL-Dic-1', 'PL-Dic-T', N'安全类', 'AQ', 2, 0), " +
+            Exec("INSERT INTO Tb_Plan_Dictionary (Id, DType, Name, Code, Sort, IsDelete) VALUES ('PL-Dic-1', 'PL-Dic-T', N'安全类', 'AQ', 2, 0), " +
                 "('PL-Dic-2', 'PL-Dic-T', N'Repair', 'WX', 1, 0), ('PL-Dic-3', 'PL-Dic-T', N'Gone', 'GN', 3, 1)");
             var dal = new Dal_Tb_Plan_Dictionary();
 
@@ -326,7 +323,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void Evaluation_GetList_ListsEvaluations()
         {
-            Sql("INSERT INTO Tb_Plan_Evaluation (EvaId, PlanId, DetailId, Remark, AddTime, AuditingState, IsDelete) VALUES " +
+            Exec("INSERT INTO Tb_Plan_Evaluation (EvaId, PlanId, DetailId, Remark, AddTime, AuditingState, IsDelete) VALUES " +
                 "('PL-Eva-1', 'PL-Eva-P', 'PL-Eva-D', N'执行到位', '2024-02-01 09:00:00.000', N'已审核', 0), " +
                 "('PL-Eva-2', 'PL-Eva-P', 'PL-Eva-D', N'Late', '2024-02-03 09:00:00.000', N'待审核', 0), " +
                 "('PL-Eva-3', 'PL-Eva-P', 'PL-Eva-D', N'Fine', '2024-02-02 09:00:00.000', N'已审核', 0)");
@@ -341,7 +338,7 @@ namespace ELBELIA.DAL.Tests
         [Fact]
         public void Files_GetList_ListsFiles()
         {
-            Sql("INSERT INTO Tb_Plan_Files (Id, PlanId, FileName, Fix, IsDelete, FilePath, PhotoTime) VALUES " +
+            Exec("INSERT INTO Tb_Plan_Files (Id, PlanId, FileName, Fix, IsDelete, FilePath, PhotoTime) VALUES " +
                 "('PL-Fil-1', 'PL-Fil-P', N'现场照片', '.jpg', 0, '/up/PL-Fil-1.jpg', '2024-04-05 11:00:00.000'), " +
                 "('PL-Fil-2', 'PL-Fil-P', N'Report', '.pdf', 0, '/up/PL-Fil-2.pdf', '2024-04-04 11:00:00.000'), " +
                 "('PL-Fil-3', 'PL-Fil-P', N'Old', '.doc', 1, '/up/PL-Fil-3.doc', '2024-04-06 11:00:00.000')");

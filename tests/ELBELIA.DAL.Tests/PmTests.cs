@@ -47,8 +47,6 @@ namespace ELBELIA.DAL.Tests
             Assert.True(dal.Exists("BL-2"));
         }
 
-        private static void Exec(string sql, params SqlParameter[] p) => new DbHelperSQLP(PubConstant.PrivateConnectionString).ExecuteSql(sql, p);
-
         [Fact]
         public void PersonCheckWorkDetailed_KeepsAndReadsRecords()
         {
