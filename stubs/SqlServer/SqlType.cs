@@ -169,7 +169,7 @@ namespace SqlServerStandIn
                 case "bit":
                     return v is string b ? (b.Trim() == "0" || b.Trim().Equals("false", StringComparison.OrdinalIgnoreCase) ? 0L : 1L) : Convert.ToDecimal(v, Invariant) != 0 ? 1L : 0L;
                 case "float": case "real": return Convert.ToDouble(v, Invariant);
-                case "decimal": return Math.Round(Convert.ToDecimal(v, Invariant), Scale);
+                case "decimal": return Math.Round(Convert.ToDecimal(v, Invariant), Scale, MidpointRounding.AwayFromZero);
                 case "datetime": case "smalldatetime": case "date":
                     return Format(v is DateTime dt ? dt : DateTime.Parse(Convert.ToString(v, Invariant), Invariant));
                 case "uniqueidentifier": return Guid.Parse(Convert.ToString(v, Invariant)).ToString("D").ToUpperInvariant();
