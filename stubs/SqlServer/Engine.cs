@@ -148,7 +148,7 @@ namespace SqlServerStandIn
                 string name = t[i++].Text;
                 int start = i;
                 if (t[i].Is("AS")) start = ++i;
-                for (int depth = 0; depth > 0 || (t[i].Text != "," && t[i].Text != "=" && t[i].Text != ")" && !t[i].Is("AS") && !t[i].Is("OUTPUT") && !t[i].Is("OUT")); i++)
+                for (int depth = 0; depth > 0 || (t[i].Text != "," && t[i].Text != "=" && t[i].Text != ")" && !t[i].Is("AS") && !t[i].IsOutput); i++)
                 {
                     depth += t[i].Text == "(" ? 1 : t[i].Text == ")" ? -1 : 0;
                 }
@@ -162,7 +162,7 @@ namespace SqlServerStandIn
                     value = t[i].Is("NULL") ? null : negative ? "-" + t[i].Text : t[i].Text;
                     i++;
                 }
-                bool output = t[i].Is("OUTPUT") || t[i].Is("OUT");
+                bool output = t[i].IsOutput;
                 if (output) i++;
                 proc.Parameters.Add((name, type, hasDefault, value, output));
                 if (t[i].Text == ",") i++;
@@ -219,8 +219,13 @@ namespace SqlServerStandIn
 
         private static void Assign(Dictionary<string, Variable> scope, string name, object value)
         {
-            if (!scope.TryGetValue(name, out Variable v)) throw new SqlError("Must declare the scalar variable \"" + name + "\".");
+            Variable v = Lookup(scope, name);
             v.Value = v.Type.Coerce(value);
+        }
+
+        private static Variable Lookup(Dictionary<string, Variable> scope, string name)
+        {
+            return scope.TryGetValue(name, out Variable v) ? v : throw new SqlError("Must declare the scalar variable \"" + name + "\".");
         }
 
         /// <summary>Declares the variables of a parameter list such as "@a int, @b nvarchar(50) OUTPUT".</summary>
@@ -229,7 +234,7 @@ namespace SqlServerStandIn
             var names = new List<string>();
             foreach (List<Token> d in Split(Token.Parse(definitions), ","))
             {
-                var typeTokens = d.Skip(1).Where(x => !x.Is("OUTPUT") && !x.Is("OUT"));
+                var typeTokens = d.Skip(1).Where(x => !x.IsOutput);
                 scope[d[0].Text] = new Variable { Type = SqlType.Parse(string.Concat(typeTokens.Select(x => x.Text))) };
                 names.Add(d[0].Text);
             }
@@ -253,7 +258,7 @@ namespace SqlServerStandIn
             for (int i = 2; i < args.Count; i++)
             {
                 List<Token> a = args[i];
-                bool output = a[a.Count - 1].Is("OUTPUT") || a[a.Count - 1].Is("OUT");
+                bool output = a[a.Count - 1].IsOutput;
                 if (output) a = a.GetRange(0, a.Count - 1);
                 string target = names[i - 2];
                 if (a.Count > 2 && a[0].Kind == TokenKind.Variable && a[1].Text == "=") { target = a[0].Text; a = a.Skip(2).ToList(); }
@@ -334,8 +339,8 @@ namespace SqlServerStandIn
             command.CommandText = Translate(s);
             foreach (string name in s.Where(x => x.Kind == TokenKind.Variable).Select(x => x.Text).Distinct())
             {
-                if (!scope.TryGetValue(name, out Variable v)) throw new SqlError("Must declare the scalar variable \"" + name + "\".");
-                command.Parameters.AddWithValue(name, v.Value is decimal d ? (double)d : v.Value ?? DBNull.Value);
+                object value = Lookup(scope, name).Value;
+                command.Parameters.AddWithValue(name, value is decimal d ? (double)d : value ?? DBNull.Value);
             }
             using SqliteDataReader reader = command.ExecuteReader();
             affected = reader.RecordsAffected;

@@ -16,6 +16,8 @@ namespace SqlServerStandIn
 
         public bool Is(string word) => Kind == TokenKind.Word && !Bracketed && Text.Equals(word, StringComparison.OrdinalIgnoreCase);
 
+        public bool IsOutput => Is("OUTPUT") || Is("OUT");
+
         /// <summary>The token as SQLite reads it.</summary>
         public string Sql => Kind == TokenKind.String ? "'" + Text.Replace("'", "''") + "'" : Bracketed ? "[" + Text + "]" : Text;
 
