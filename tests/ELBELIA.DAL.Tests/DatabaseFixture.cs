@@ -20,8 +20,6 @@ namespace ELBELIA.DAL.Tests
             PubConstant.PrivateConnectionString = $"Data Source=127.0.0.1,{Server.Port};Initial Catalog=ELBELIA;User ID=sa;Password=stand-in;Encrypt=False";
         }
 
-        public string ConnectionString => PubConstant.PrivateConnectionString;
-
         /// <summary>Runs a statement on the test database, as a caller of DbHelperSQLP would.</summary>
         public static void Exec(string sql, params SqlParameter[] parameters)
         {
