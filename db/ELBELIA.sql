@@ -1125,7 +1125,7 @@ BEGIN
     SELECT PDId, PayId, ActualPayment, PcId, PlanId, CommId, DepCode, CId, ContractName, ContractNo, ContractMoney,
         ContractPayedMoney, PayType, Schedule, ChId, CostId, CsId, PayMonth, PayMoney, PayedMoney, DeclareMoney,
         AgreeMoney, IsDelete, BudgetCsId, PlanDetailId, Rate, Payee, BankName, BankAccount, VoucherNo,
-        DeliveryOrderNo, PutStorageOrderNo, CostTreatment, PrepaidMoney, HasSpreadMoney
+        DeliveryOrderNo, PutStorageOrderNo, CostTreatment, PrepaidMoney, HasSpreadMoney, VoucherCode
     FROM Tb_CM_PayDetail WHERE PDId = @PDId;
 END
 GO
@@ -3544,14 +3544,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_PlanInfo_Delete
-    @PlanID nvarchar(50)
+    @PlanID nvarchar(100)
 AS
 BEGIN
     DELETE FROM Tb_HSPR_PlanInfo WHERE PlanID = @PlanID;
 END
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_PlanInfo_Query
-    @PlanID nvarchar(50)
+    @PlanID nvarchar(100)
 AS
 BEGIN
     SELECT PlanID, CommID, OrganCode, PlanArea, ResidentialArea, PublicArea, RoadArea, GreenArea, HouseQuantity,

@@ -140,6 +140,7 @@ namespace ELBELIA.DAL.Tests
             model = dal.GetModel("CM-PayDet-1");
             Assert.Equal(1000m, model.PayedMoney);
             Assert.Equal("当月摊销", model.CostTreatment);
+            Assert.Equal("V-1", model.VoucherCode);
 
             Assert.Equal(new[] { "CM-PayDet-2" }, Values(dal.GetList("PayId = 'CM-Pay-B'"), "PDId"));
             Assert.Equal(new[] { "CM-PayDet-2" }, Values(dal.GetList(1, "PDId like 'CM-PayDet-%'", "PayMonth desc"), "PDId"));

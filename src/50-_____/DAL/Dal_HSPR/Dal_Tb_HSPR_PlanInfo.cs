@@ -111,7 +111,7 @@ namespace ELBELIA.DAL.HSPR
 		{
 			int result;
 			SqlParameter[] parameters = {
-					new SqlParameter("@PlanID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@PlanID", SqlDbType.NVarChar,100)			};
 			parameters[0].Value = PlanID;
 
             DbHelperSQL.RunProcedure("Proc_Tb_HSPR_PlanInfo_Delete", parameters,out result);
@@ -124,7 +124,7 @@ namespace ELBELIA.DAL.HSPR
 		{
 
 			SqlParameter[] parameters = {
-					new SqlParameter("@PlanID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@PlanID", SqlDbType.NVarChar,100)			};
 			parameters[0].Value = PlanID;
             Tb_HSPR_PlanInfo model = new Tb_HSPR_PlanInfo();
 			DataSet ds = DbHelperSQL.RunProcedure("Proc_Tb_HSPR_PlanInfo_Query", parameters, "ds");

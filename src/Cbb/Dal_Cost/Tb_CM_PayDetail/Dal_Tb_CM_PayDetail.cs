@@ -302,6 +302,7 @@ namespace ELBELIA.DAL.Cost
 				{
 					model.HasSpreadMoney=decimal.Parse(ds.Tables[0].Rows[0]["HasSpreadMoney"].ToString());
 				}
+				model.VoucherCode= ds.Tables[0].Rows[0]["VoucherCode"].ToString();
 				
 				return model;
 			}
