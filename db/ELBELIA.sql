@@ -3568,7 +3568,7 @@ CREATE TABLE Tb_HSPR_OwnerVacantDiscountInfo (
 );
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_OwnerVacantDiscountInfo_Exists
-    @OwnerVacantDiscountID nvarchar(50)
+    @OwnerVacantDiscountID nvarchar(100)
 AS
 BEGIN
     DECLARE @Count int;
@@ -3596,14 +3596,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_OwnerVacantDiscountInfo_Delete
-    @OwnerVacantDiscountID nvarchar(50)
+    @OwnerVacantDiscountID nvarchar(100)
 AS
 BEGIN
     DELETE FROM Tb_HSPR_OwnerVacantDiscountInfo WHERE OwnerVacantDiscountID = @OwnerVacantDiscountID;
 END
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_OwnerVacantDiscountInfo_GetModel
-    @OwnerVacantDiscountID nvarchar(50)
+    @OwnerVacantDiscountID nvarchar(100)
 AS
 BEGIN
     SELECT OwnerVacantDiscountID, CollectProportion, CommID, OrganCode, IsDelete FROM Tb_HSPR_OwnerVacantDiscountInfo
@@ -3699,7 +3699,7 @@ CREATE TABLE Tb_HSPR_LicenseInfo (
 );
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_LicenseInfo_Exists
-    @LicenseID nvarchar(50)
+    @LicenseID nvarchar(100)
 AS
 BEGIN
     DECLARE @Count int;
@@ -3738,7 +3738,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_LicenseInfo_Delete
-    @LicenseID nvarchar(50)
+    @LicenseID nvarchar(100)
 AS
 BEGIN
     DELETE FROM Tb_HSPR_LicenseInfo WHERE LicenseID = @LicenseID;
@@ -3887,7 +3887,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE Proc_Tb_HSPR_QualificationInfo_Delete
-    @QualificationID nvarchar(50)
+    @QualificationID nvarchar(100)
 AS
 BEGIN
     DELETE FROM Tb_HSPR_QualificationInfo WHERE QualificationID = @QualificationID;

@@ -75,7 +75,7 @@ namespace ELBELIA.DAL.HSPR
 		{
 			int result;
 			SqlParameter[] parameters = {
-					new SqlParameter("@QualificationID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@QualificationID", SqlDbType.NVarChar,100)			};
 			parameters[0].Value = QualificationID;
 
             DbHelperSQL.RunProcedure("Proc_Tb_HSPR_QualificationInfo_Delete", parameters,out result);

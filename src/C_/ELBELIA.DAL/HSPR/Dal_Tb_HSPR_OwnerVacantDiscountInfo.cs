@@ -16,7 +16,7 @@ namespace ELBELIA.DAL.HSPR
 		{
 			int result = 0;
 			SqlParameter[] parameters = {
-					new SqlParameter("@OwnerVacantDiscountID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@OwnerVacantDiscountID", SqlDbType.NVarChar,100)			};
 			parameters[0].Value = OwnerVacantDiscountID;
 			int r = DbHelperSQL.RunProcedure("Proc_Tb_HSPR_OwnerVacantDiscountInfo_Exists", parameters, out result);
 			if(r == 1)
@@ -58,7 +58,7 @@ namespace ELBELIA.DAL.HSPR
 		{
 			int result = 0;
 			SqlParameter[] parameters = {
-					new SqlParameter("@OwnerVacantDiscountID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@OwnerVacantDiscountID", SqlDbType.NVarChar,100)			};
 			parameters[0].Value = OwnerVacantDiscountID;
 			DbHelperSQL.RunProcedure("Proc_Tb_HSPR_OwnerVacantDiscountInfo_Delete", parameters, out result);
 		}
@@ -66,7 +66,7 @@ namespace ELBELIA.DAL.HSPR
 		{
 			
 			SqlParameter[] parameters = {
-					new SqlParameter("@OwnerVacantDiscountID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@OwnerVacantDiscountID", SqlDbType.NVarChar,100)			};
 			parameters[0].Value = OwnerVacantDiscountID;
 
 			DataSet ds=new DataSet();

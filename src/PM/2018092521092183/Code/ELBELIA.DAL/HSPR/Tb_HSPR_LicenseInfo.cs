@@ -24,7 +24,7 @@ namespace ELBELIA.DAL.HSPR
 		{
             int RetSize;
 			SqlParameter[] parameters = {
-                    new SqlParameter("@LicenseID", SqlDbType.NVarChar,50)          };
+                    new SqlParameter("@LicenseID", SqlDbType.NVarChar,100)          };
 			parameters[0].Value = LicenseID;
 
             int result = DbHelperSQL.RunProcedure("Proc_Tb_HSPR_LicenseInfo_Exists", parameters, out RetSize);
@@ -120,7 +120,7 @@ namespace ELBELIA.DAL.HSPR
 		{
             int RetSize;
 			SqlParameter[] parameters = {
-					new SqlParameter("@LicenseID", SqlDbType.NVarChar,50)			};
+					new SqlParameter("@LicenseID", SqlDbType.NVarChar,100)			};
             parameters[0].Value = LicenseID;
 
             DbHelperSQL.RunProcedure("Proc_Tb_HSPR_LicenseInfo_Delete", parameters, out RetSize);
