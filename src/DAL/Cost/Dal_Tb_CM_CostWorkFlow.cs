@@ -317,8 +317,8 @@ namespace ELBELIA.DAL.Cost
             #endregion
             string ProcedureName = "Proc_System_TurnPage";
             DataSet dtReturn = DbHelperSQL.RunProcedure(ProcedureName, parameters, "RetDataSet");
-            PageCount = Convert.ToInt32(((SqlParameter)parameters[7]).Value);
-            Counts = Convert.ToInt32(((SqlParameter)parameters[8]).Value);
+            PageCount = Convert.ToInt32(parameters[7].Value);
+            Counts = Convert.ToInt32(parameters[8].Value);
             return dtReturn;
         }		
 

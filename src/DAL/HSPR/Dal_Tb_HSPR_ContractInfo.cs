@@ -286,8 +286,8 @@ namespace ELBELIA.DAL.HSPR
             string strProcName = "Proc_System_TurnPage";
             System.Data.IDataParameter[] prams = parameters;
             ds = DbHelperSQL.RunProcedure(strProcName, prams, "RetDataSet");
-            PageCount = Convert.ToInt32((parameters[7].Value));//返回总页数
-            Counts = Convert.ToInt32((parameters[8].Value));//返回总记录数
+            PageCount = Convert.ToInt32(parameters[7].Value);//返回总页数
+            Counts = Convert.ToInt32(parameters[8].Value);//返回总记录数
             return ds;
         }
         #endregion

@@ -29,8 +29,8 @@ namespace ELBELIA.DAL.HSPR
             parameters[0].Value = Id;
 
             string sp_name = "Proc_Tb_SealRegistration_History_Exists";
-            object obj = DbHelperSQL.RunProcedure(sp_name, parameters, out result);
-            if ((int)obj == 1)
+            int retVal = DbHelperSQL.RunProcedure(sp_name, parameters, out result);
+            if (retVal == 1)
             {
                 return true;
             }
