@@ -26,8 +26,8 @@ namespace ELBELIA.DAL.Eq
 					new SqlParameter("@Id", SqlDbType.VarChar,50)			};
 			parameters[0].Value = Id;
 
-			string n_sJxslksyScriptStoreProcedure="Proc_Tb_Eq_Plan_Maintenance_Exists";
-			int retVal=DbHelperSQL.RunProcedure(n_sJxslksyScriptStoreProcedure,parameters,out Result);
+			string procName="Proc_Tb_Eq_Plan_Maintenance_Exists";
+			int retVal=DbHelperSQL.RunProcedure(procName,parameters,out Result);
 			if(retVal==1) //如果执行成功
 			{
 				return true; 
@@ -138,8 +138,8 @@ namespace ELBELIA.DAL.Eq
 			parameters[44].Value = model.CheckUserName;
 			parameters[45].Value = model.MaintenanceType;
 
-			string n_sJxslksyScriptStoreProcedure="Proc_Tb_Eq_Plan_Maintenance_ADD";
-			DbHelperSQL.RunProcedure(n_sJxslksyScriptStoreProcedure,parameters,out Result);
+			string procName="Proc_Tb_Eq_Plan_Maintenance_ADD";
+			DbHelperSQL.RunProcedure(procName,parameters,out Result);
 		}
 		/// <summary>
 		/// 更新一条数据
@@ -241,8 +241,8 @@ namespace ELBELIA.DAL.Eq
 			parameters[44].Value = model.CheckUserName;
 			parameters[45].Value = model.MaintenanceType;
 
-			string n_sJxslksyScriptStoreProcedure="Proc_Tb_Eq_Plan_Maintenance_Update";
-			DbHelperSQL.RunProcedure(n_sJxslksyScriptStoreProcedure,parameters,out Result);
+			string procName="Proc_Tb_Eq_Plan_Maintenance_Update";
+			DbHelperSQL.RunProcedure(procName,parameters,out Result);
 		}
 
 		/// <summary>
@@ -255,8 +255,8 @@ namespace ELBELIA.DAL.Eq
 					new SqlParameter("@Id", SqlDbType.VarChar,50)			};
 			parameters[0].Value = Id;
 
-			string n_sJxslksyScriptStoreProcedure="Proc_Tb_Eq_Plan_Maintenance_Delete";
-			DbHelperSQL.RunProcedure(n_sJxslksyScriptStoreProcedure,parameters,out Result);
+			string procName="Proc_Tb_Eq_Plan_Maintenance_Delete";
+			DbHelperSQL.RunProcedure(procName,parameters,out Result);
 		}
 		/// <summary>
 		/// 得到一个对象实体
@@ -268,8 +268,8 @@ namespace ELBELIA.DAL.Eq
 			parameters[0].Value = Id;
 
 			ELBELIA.Model.Eq.Tb_Eq_Plan_Maintenance model=new ELBELIA.Model.Eq.Tb_Eq_Plan_Maintenance();
-			string n_sJxslksyScriptStoreProcedure="Proc_Tb_Eq_Plan_Maintenance_GetModel";
-			DataSet ds=DbHelperSQL.RunProcedure(n_sJxslksyScriptStoreProcedure,parameters,"ds");
+			string procName="Proc_Tb_Eq_Plan_Maintenance_GetModel";
+			DataSet ds=DbHelperSQL.RunProcedure(procName,parameters,"ds");
 			if(ds.Tables[0].Rows.Count>0)
 			{
 				model.Id=ds.Tables[0].Rows[0]["Id"].ToString();
@@ -434,8 +434,8 @@ namespace ELBELIA.DAL.Eq
 			parameters[5].Value = "SELECT * FROM Tb_Eq_Plan_Maintenance WHERE 1=1 "+StrCondition;
 			parameters[6].Value = "Id";
 
-			string n_sJxslksyScriptStoreProcedure="Proc_System_TurnPage";
-			DataSet ds=DbHelperSQL.RunProcedure(n_sJxslksyScriptStoreProcedure,parameters,"RetDataSet");
+			string procName="Proc_System_TurnPage";
+			DataSet ds=DbHelperSQL.RunProcedure(procName,parameters,"RetDataSet");
 			PageCount=Convert.ToInt32(parameters[7].Value);
 			Counts=Convert.ToInt32(parameters[8].Value);
 			return ds;
