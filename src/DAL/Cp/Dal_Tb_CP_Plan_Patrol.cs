@@ -43,7 +43,7 @@ namespace ELBELIA.DAL.Cp
 		/// </summary>
 		public void Add(ELBELIA.Model.Cp.Tb_CP_Plan_Patrol model)
 		{
-			int id = 0;
+			int rowsAffected = 0;
 
 			SqlParameter[] parameters = {
 					new SqlParameter("@PlanId", SqlDbType.VarChar,36),
@@ -141,7 +141,7 @@ namespace ELBELIA.DAL.Cp
 			parameters[45].Value = model.OverdueUserName;
 			parameters[46].Value = model.AuditingRemark;
 
-            ELBELIA.DBUtility.DbHelperSQL.RunProcedure("Proc_Tb_CP_Plan_Patrol_ADD", parameters, out id);
+            ELBELIA.DBUtility.DbHelperSQL.RunProcedure("Proc_Tb_CP_Plan_Patrol_ADD", parameters, out rowsAffected);
 
 		}
 		/// <summary>
@@ -149,7 +149,7 @@ namespace ELBELIA.DAL.Cp
 		/// </summary>
 		public void Update(ELBELIA.Model.Cp.Tb_CP_Plan_Patrol model)
 		{
-			int id = 0;
+			int rowsAffected = 0;
 			SqlParameter[] parameters = {
 					new SqlParameter("@PlanId", SqlDbType.VarChar,36),
 					new SqlParameter("@CommId", SqlDbType.NVarChar,50),
@@ -245,7 +245,7 @@ namespace ELBELIA.DAL.Cp
 			parameters[44].Value = model.OverdueRoleName;
 			parameters[45].Value = model.OverdueUserName;
 			parameters[46].Value = model.AuditingRemark;
-            ELBELIA.DBUtility.DbHelperSQL.RunProcedure("Proc_Tb_CP_Plan_Patrol_Update", parameters, out id);
+            ELBELIA.DBUtility.DbHelperSQL.RunProcedure("Proc_Tb_CP_Plan_Patrol_Update", parameters, out rowsAffected);
 
 		}
 
@@ -254,12 +254,12 @@ namespace ELBELIA.DAL.Cp
 		/// </summary>
 		public void Delete(string PlanId )
 		{
-			int id = 0;
+			int rowsAffected = 0;
 			SqlParameter[] parameters = {
 					new SqlParameter("@PlanId", SqlDbType.VarChar,50)};
 			parameters[0].Value = PlanId;
 
-            ELBELIA.DBUtility.DbHelperSQL.RunProcedure("Proc_Tb_CP_Plan_Patrol_Delete", parameters, out id);
+            ELBELIA.DBUtility.DbHelperSQL.RunProcedure("Proc_Tb_CP_Plan_Patrol_Delete", parameters, out rowsAffected);
 
 		}
 

@@ -20,15 +20,15 @@ namespace ELBELIA.DAL.Eq
 		/// </summary>
 		public bool Exists(string EquipmentId)
 		{
-			int result;
+			int rows;
 			SqlParameter[] parameters = {
 					new SqlParameter("@EquipmentId", SqlDbType.VarChar,50)			};
 			parameters[0].Value = EquipmentId;
 
 			string cmdText = "Proc_Tb_Eq_Equipment_Exists";
 
-			int rows=DbHelperSQL.RunProcedure(cmdText,parameters,out result);
-			if(rows==1)
+			int result=DbHelperSQL.RunProcedure(cmdText,parameters,out rows);
+			if(result==1)
 			{
 				return true;
 			}

@@ -134,41 +134,41 @@ namespace ELBELIA.DAL.HSPR
             SqlParameter[] parameters = { new SqlParameter("@strSQL", SqlDbType.NVarChar,500)            };
             parameters[0].Value = sqlstr;
 
-            ELBELIA.Model.HSPR.Tb_HSPR_LicenseInfo modelSQL = new ELBELIA.Model.HSPR.Tb_HSPR_LicenseInfo();
+            ELBELIA.Model.HSPR.Tb_HSPR_LicenseInfo model = new ELBELIA.Model.HSPR.Tb_HSPR_LicenseInfo();
             DataSet ds = DbHelperSQL.RunProcedure("Proc_Tb_HSPR_LicenseInfo_Query", parameters, "ds");
             if (ds.Tables[0].Rows.Count > 0)
 			{
-				modelSQL.LicenseID= ds.Tables[0].Rows[0]["LicenseID"].ToString();
+				model.LicenseID= ds.Tables[0].Rows[0]["LicenseID"].ToString();
 				if(ds.Tables[0].Rows[0]["CommID"].ToString()!="")
 				{
-					modelSQL.CommID=int.Parse(ds.Tables[0].Rows[0]["CommID"].ToString());
+					model.CommID=int.Parse(ds.Tables[0].Rows[0]["CommID"].ToString());
 				}
-				modelSQL.OrganCode=ds.Tables[0].Rows[0]["OrganCode"].ToString();
-				modelSQL.RegistrateNumber=ds.Tables[0].Rows[0]["RegistrateNumber"].ToString();
-                modelSQL.CorporateName = ds.Tables[0].Rows[0]["CorporateName"].ToString();
-				modelSQL.CompanyType=ds.Tables[0].Rows[0]["CompanyType"].ToString();
-				modelSQL.LegalRepresentative=ds.Tables[0].Rows[0]["LegalRepresentative"].ToString();
-				modelSQL.BusinessPlace=ds.Tables[0].Rows[0]["BusinessPlace"].ToString();
+				model.OrganCode=ds.Tables[0].Rows[0]["OrganCode"].ToString();
+				model.RegistrateNumber=ds.Tables[0].Rows[0]["RegistrateNumber"].ToString();
+                model.CorporateName = ds.Tables[0].Rows[0]["CorporateName"].ToString();
+				model.CompanyType=ds.Tables[0].Rows[0]["CompanyType"].ToString();
+				model.LegalRepresentative=ds.Tables[0].Rows[0]["LegalRepresentative"].ToString();
+				model.BusinessPlace=ds.Tables[0].Rows[0]["BusinessPlace"].ToString();
 				if(ds.Tables[0].Rows[0]["RegisteredCapital"].ToString()!="")
 				{
-					modelSQL.RegisteredCapital=decimal.Parse(ds.Tables[0].Rows[0]["RegisteredCapital"].ToString());
+					model.RegisteredCapital=decimal.Parse(ds.Tables[0].Rows[0]["RegisteredCapital"].ToString());
 				}
 				if(ds.Tables[0].Rows[0]["BuildDate"].ToString()!="")
 				{
-					modelSQL.BuildDate=DateTime.Parse(ds.Tables[0].Rows[0]["BuildDate"].ToString());
+					model.BuildDate=DateTime.Parse(ds.Tables[0].Rows[0]["BuildDate"].ToString());
 				}
-				modelSQL.OperatingPeriod=ds.Tables[0].Rows[0]["OperatingPeriod"].ToString();
-				modelSQL.BusinessScope=ds.Tables[0].Rows[0]["BusinessScope"].ToString();
-				modelSQL.RegistrationAuthority=ds.Tables[0].Rows[0]["RegistrationAuthority"].ToString();
+				model.OperatingPeriod=ds.Tables[0].Rows[0]["OperatingPeriod"].ToString();
+				model.BusinessScope=ds.Tables[0].Rows[0]["BusinessScope"].ToString();
+				model.RegistrationAuthority=ds.Tables[0].Rows[0]["RegistrationAuthority"].ToString();
 				if(ds.Tables[0].Rows[0]["RegistrationDate"].ToString()!="")
 				{
-					modelSQL.RegistrationDate=DateTime.Parse(ds.Tables[0].Rows[0]["RegistrationDate"].ToString());
+					model.RegistrationDate=DateTime.Parse(ds.Tables[0].Rows[0]["RegistrationDate"].ToString());
 				}
 				if(ds.Tables[0].Rows[0]["IsDelete"].ToString()!="")
 				{
-					modelSQL.IsDelete=int.Parse(ds.Tables[0].Rows[0]["IsDelete"].ToString());
+					model.IsDelete=int.Parse(ds.Tables[0].Rows[0]["IsDelete"].ToString());
 				}
-				return modelSQL;
+				return model;
 			}
 			else
 			{

@@ -27,14 +27,14 @@ namespace ELBELIA.DAL.Pm
         /// </summary>
 		public bool Exists(string BlacklistId)
 		{
-			int i = 0;
+			int rowsAffected = 0;
 			
 			SqlParameter[] parameters ={
 			           new SqlParameter("@BlacklistId", SqlDbType.NVarChar,50)};
 			parameters[0].Value = BlacklistId;
 			
 			string funName="Proc_Tb_Pm_Blacklist_Exists";
-			int result=DbHelperSQL.RunProcedure(funName,parameters,out i);
+			int result=DbHelperSQL.RunProcedure(funName,parameters,out rowsAffected);
 			if (result==1)
 			{
 				return true;
@@ -50,7 +50,7 @@ namespace ELBELIA.DAL.Pm
 		#region 增加一条数据
 		public void Add(ELBELIA.Model.Pm.Tb_Pm_Blacklist model)
 		{
-			int i = 0;
+			int rowsAffected = 0;
 			
 			SqlParameter[] parameters ={
 			           new SqlParameter("@BlacklistId", SqlDbType.NVarChar,50),
@@ -69,14 +69,14 @@ namespace ELBELIA.DAL.Pm
 			parameters[6].Value = model.PersonId;
 			
 			string funName="Proc_Tb_Pm_Blacklist_ADD";
-			DbHelperSQL.RunProcedure(funName,parameters,out i);
+			DbHelperSQL.RunProcedure(funName,parameters,out rowsAffected);
 		}
 		#endregion
 		
 		#region 更新一条数据
 		public void Update(ELBELIA.Model.Pm.Tb_Pm_Blacklist model)
 		{
-			int i = 0;
+			int rowsAffected = 0;
 			SqlParameter[] parameters ={
 			           new SqlParameter("@BlacklistId", SqlDbType.NVarChar,50),
 		               new SqlParameter("@BlacklistTime", SqlDbType.DateTime),
@@ -94,20 +94,20 @@ namespace ELBELIA.DAL.Pm
 			parameters[6].Value = model.PersonId;
 			
 			string funName="Proc_Tb_Pm_Blacklist_Update";
-			DbHelperSQL.RunProcedure(funName,parameters,out i);
+			DbHelperSQL.RunProcedure(funName,parameters,out rowsAffected);
 		}
 		#endregion
 		
 		#region 删除一条数据
 		public void Delete(string BlacklistId)
 		{
-			int i = 0;    
+			int rowsAffected = 0;    
 			SqlParameter[] parameters ={
 			           new SqlParameter("@BlacklistId", SqlDbType.NVarChar,50)};
 			parameters[0].Value = BlacklistId;
 			
 			string funName="Proc_Tb_Pm_Blacklist_Delete";
-			DbHelperSQL.RunProcedure(funName,parameters,out i);
+			DbHelperSQL.RunProcedure(funName,parameters,out rowsAffected);
 		}
 		#endregion
 		
@@ -209,11 +209,11 @@ namespace ELBELIA.DAL.Pm
 			parameters[6].Value = "BlacklistId";
 
             string funName = "Proc_System_TurnPage";
-            DataSet tmpDataValue;
-            tmpDataValue = DbHelperSQL.RunProcedure(funName, parameters, "RetDataSet");
+            DataSet ds;
+            ds = DbHelperSQL.RunProcedure(funName, parameters, "RetDataSet");
             PageCount = Convert.ToInt32(parameters[7].Value);
             Counts = Convert.ToInt32(parameters[8].Value);
-            return tmpDataValue;
+            return ds;
         }
         #endregion
   	}

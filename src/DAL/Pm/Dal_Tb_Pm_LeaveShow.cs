@@ -26,8 +26,8 @@ namespace ELBELIA.DAL.Pm
             {
                 strSql.Append(" where " + strWhere);
             }
-            DbHelperSQLP obj = new DbHelperSQLP(PubConstant.PrivateConnectionString);
-            return obj.Query(strSql.ToString());
+            DbHelperSQLP dbnew = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return dbnew.Query(strSql.ToString());
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace ELBELIA.DAL.Pm
                 strSql.Append(" where " + strWhere);
             }
             strSql.Append(" order by " + filedOrder);
-            DbHelperSQLP obj = new DbHelperSQLP(PubConstant.PrivateConnectionString);
-            return obj.Query(strSql.ToString());
+            DbHelperSQLP dbnew = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return dbnew.Query(strSql.ToString());
         }
 		#endregion  BasicMethod
 	}

@@ -27,8 +27,8 @@ namespace ELBELIA.DAL.Pm
 			{
 				strSql.Append(" where "+strWhere);
 			}
-            DbHelperSQLP obj = new DbHelperSQLP(PubConstant.PrivateConnectionString);
-            return obj.Query(strSql.ToString());
+            DbHelperSQLP dbnew = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return dbnew.Query(strSql.ToString());
 		}
 		/// <summary>
 		/// 获得前几行数据
@@ -50,8 +50,8 @@ namespace ELBELIA.DAL.Pm
 				strSql.Append(" where "+strWhere);
 			}
 			strSql.Append(" order by " + filedOrder);
-            DbHelperSQLP obj = new DbHelperSQLP(PubConstant.PrivateConnectionString);
-            return obj.Query(strSql.ToString());
+            DbHelperSQLP dbnew = new DbHelperSQLP(PubConstant.PrivateConnectionString);
+            return dbnew.Query(strSql.ToString());
 		}
 		#endregion  BasicMethod
 	}

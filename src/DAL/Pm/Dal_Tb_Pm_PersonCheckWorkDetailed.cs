@@ -18,12 +18,12 @@ namespace ELBELIA.DAL.Pm
 		#region  BasicMethod
         public bool Exists(string Id)
         {
-            int code;
+            int rowsAffected;
             SqlParameter[] parameters = {
 					new SqlParameter("@Id", SqlDbType.VarChar,50)};
             parameters[0].Value = Id;
 
-            int result = DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_Exists", parameters, out code);
+            int result = DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_Exists", parameters, out rowsAffected);
             if (result == 1)
                 return true;
             else
@@ -34,7 +34,7 @@ namespace ELBELIA.DAL.Pm
         /// </summary>
         public void Add(Tb_Pm_PersonCheckWorkDetailed model)
         {
-            int code;
+            int rowsAffected;
             SqlParameter[] parameters = {
 					new SqlParameter("@Id", SqlDbType.VarChar,36),
 					new SqlParameter("@PersonId", SqlDbType.VarChar,36),
@@ -85,14 +85,14 @@ namespace ELBELIA.DAL.Pm
             parameters[22].Value = model.XBQKFrequency;
             parameters[23].Value = model.AbsenteeismDays;
 
-            DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_ADD", parameters, out code);
+            DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_ADD", parameters, out rowsAffected);
         }
         /// <summary>
         /// 更新一条数据
         /// </summary>
         public void Update(Tb_Pm_PersonCheckWorkDetailed model)
         {
-            int code;
+            int rowsAffected;
             SqlParameter[] parameters = {
 					new SqlParameter("@Id", SqlDbType.VarChar,36),
 					new SqlParameter("@PersonId", SqlDbType.VarChar,36),
@@ -143,19 +143,19 @@ namespace ELBELIA.DAL.Pm
             parameters[22].Value = model.XBQKFrequency;
             parameters[23].Value = model.AbsenteeismDays;
 
-            DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_Update", parameters, out code);
+            DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_Update", parameters, out rowsAffected);
         }
         /// <summary>
         /// 删除一条数据
         /// </summary>
         public void Delete(string Id)
         {
-            int code;
+            int rowsAffected;
             SqlParameter[] parameters = {
 					new SqlParameter("@Id", SqlDbType.VarChar,50)			};
             parameters[0].Value = Id;
 
-            DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_Delete", parameters, out code);
+            DbHelperSQL.RunProcedure("Proc_Tb_Pm_PersonCheckWorkDetailed_Delete", parameters, out rowsAffected);
         }
 
         /// <summary>
