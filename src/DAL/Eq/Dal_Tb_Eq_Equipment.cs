@@ -20,14 +20,14 @@ namespace ELBELIA.DAL.Eq
 		/// </summary>
 		public bool Exists(string EquipmentId)
 		{
-			int rows;
+			int rowsAffected;
 			SqlParameter[] parameters = {
 					new SqlParameter("@EquipmentId", SqlDbType.VarChar,50)			};
 			parameters[0].Value = EquipmentId;
 
 			string cmdText = "Proc_Tb_Eq_Equipment_Exists";
 
-			int result=DbHelperSQL.RunProcedure(cmdText,parameters,out rows);
+			int result=DbHelperSQL.RunProcedure(cmdText,parameters,out rowsAffected);
 			if(result==1)
 			{
 				return true;
